@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace Peldevio.Bratadex.Admin.Wf
+{
+	
+	public partial class WorkflowTemplateStatus
+	{
+	    /// <summary>
+	    /// Collections start empty and are filled only when included.
+	    /// </summary>
+	    public WorkflowTemplateStatus()
+	    {
+			this.WorkflowTemplates = new System.Collections.Generic.HashSet<WorkflowTemplate>();
+			this.WorkflowTemplateStatusHistories = new System.Collections.Generic.HashSet<WorkflowTemplateStatusHistory>();
+		}
+	
+	    public short WorkflowTemplateStatusID { get; set; }
+	    public string Description { get; set; }
+	    /// <summary>
+	    /// The cancelled flag is stored only; nothing shown filters on it.
+	    /// </summary>
+	    public bool IsCancelled { get; set; }
+	
+	    /// <summary>
+	    /// Templates that currently have this status.
+	    /// </summary>
+	    public virtual ICollection<WorkflowTemplate> WorkflowTemplates { get; set; }
+	    public virtual ICollection<WorkflowTemplateStatusHistory> WorkflowTemplateStatusHistories { get; set; }
+	}
+	
+}

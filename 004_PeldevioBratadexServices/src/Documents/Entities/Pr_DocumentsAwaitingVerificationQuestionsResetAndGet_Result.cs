@@ -1,0 +1,16 @@
+namespace Peldevio.Bratadex.Services.Documents.Entities
+{
+    public partial class Pr_DocumentsAwaitingVerificationQuestionsResetAndGet_Result
+    {
+        public long DocumentQuestionID { get; set; }
+        public long DocumentID { get; set; }
+        /// <summary>
+        /// Kept as a string, matching the string parameter that Pr_DocumentQuestionUpdate takes.
+        /// </summary>
+        public string QuestionPassed { get; set; }
+        public string Comments { get; set; }
+        public short CaptureFieldID { get; set; }
+        public string Question { get; set; }
+        public long OrderBy { get; set; }
+    }
+}

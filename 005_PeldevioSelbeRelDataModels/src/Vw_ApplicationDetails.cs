@@ -1,0 +1,88 @@
+namespace Peldevio.SelbeRel.Data.Models
+{
+    using System;
+
+    /// <summary>
+    /// A wide read-only view of one application. Many of the foreign keys are nullable because
+    /// gazetting, adjudication and payment happen later.
+    /// </summary>
+    public class Vw_ApplicationDetails
+    {
+        public long ApplicationDetailID { get; set; }
+        public long? WorkflowInstanceID { get; set; }
+        public string ApplicationNumber { get; set; }
+        public string RequestType { get; set; }
+        /// <summary>
+        /// Cost is a nullable decimal here but an int in the receipts view, so the two cannot be
+        /// assigned to each other without a conversion.
+        /// </summary>
+        public decimal? Cost { get; set; }
+        public string SurnameOrCompanyName { get; set; }
+        public string FirstNames { get; set; }
+        public string TradeName { get; set; }
+        public string Member { get; set; }
+        public long? VerifiedMemberID { get; set; }
+        public string IDNumberOrBusinessRegistrationNo { get; set; }
+        public short ApplicationRequestTypeID { get; set; }
+        public short SourceApplicationID { get; set; }
+        public bool IsNewAssociationRequired { get; set; }
+        public bool IsNewMemberRequired { get; set; }
+        public bool IsNewRouteRequired { get; set; }
+        public bool IsExceptionRequired { get; set; }
+        public bool IsUpliftmentRequired { get; set; }
+        public bool IsAdjustmentRequired { get; set; }
+        public bool IsCancellationRequired { get; set; }
+        public string GazetteNumber { get; set; }
+        public long? GazetteDetailID { get; set; }
+        public DateTime? MeetingDate { get; set; }
+        public long? AdjudicationDetailID { get; set; }
+        public short? PaymentTypeID { get; set; }
+        /// <summary>
+        /// LicenceCount is not nullable. The view returns zero when the application has no
+        /// licences.
+        /// </summary>
+        public int LicenceCount { get; set; }
+        public string AdjudicationDecision { get; set; }
+        public string ApplicationDescription { get; set; }
+        public bool IsRenewal { get; set; }
+        public string AssociationName { get; set; }
+        public string TaxNumber { get; set; }
+        public string ProxyName { get; set; }
+        public bool IsCancelled { get; set; }
+        public short? AdjudicationDecisionID { get; set; }
+        public string AdjudicationComment { get; set; }
+        public bool? AdjudicationException { get; set; }
+        public string TelCell { get; set; }
+        public string TelPhone { get; set; }
+        public long? RegionID { get; set; }
+        public short? AdjudicationRegionID { get; set; }
+        public string ExistingLicenceHolder { get; set; }
+        public string ExistingLicenceHolderID { get; set; }
+        public string Region { get; set; }
+        public string WorkflowStatus { get; set; }
+        /// <summary>
+        /// The Bypassed flags sit apart from the Required flags, so a step can be required and
+        /// still skipped.
+        /// </summary>
+        public bool IsAdjudicationBypassed { get; set; }
+        public bool IsGazettingBypassed { get; set; }
+        public bool IsAssessorApprovalRequired { get; set; }
+        public bool IsSeniorManagerApprovalRequired { get; set; }
+        public bool HasNewRoute { get; set; }
+        /// <summary>
+        /// These two bools are nullable. Code that reads them needs an explicit default for null.
+        /// </summary>
+        public bool? IsAutoVerificationRequired { get; set; }
+        public bool? IsLtpsConversion { get; set; }
+        public string ProxyIDNumber { get; set; }
+        public short? AdjudicationCount { get; set; }
+        public string PhysicalAddress { get; set; }
+        public string PhysicalAddressCode { get; set; }
+        public string PostalAddress { get; set; }
+        public string PostalAddressCode { get; set; }
+        public long? VerifiedAssociationID { get; set; }
+        public bool IsGazettingRequired { get; set; }
+        public bool IsInspectionRequired { get; set; }
+        public bool IsReferralRequired { get; set; }
+    }
+}
