@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using Sentry;
+using Sentry.Protocol;
 
 namespace Peldevio.Bratadex.Common
 {
