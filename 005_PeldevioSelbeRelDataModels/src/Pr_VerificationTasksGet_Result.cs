@@ -1,4 +1,3 @@
-using Peldevio.Bratadex.Core;
 
 using System;
 using System.ComponentModel.DataAnnotations;
