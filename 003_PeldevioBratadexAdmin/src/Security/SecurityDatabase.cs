@@ -184,7 +184,7 @@ namespace Peldevio.Bratadex.Admin.Security
             // part-way through leaves the earlier settings saved.
             foreach (var setting in settings)
             {
-                Context.Pr_SaveUserSettings(userID, setting.SettingName, setting.SettingValue, updatedByID);
+                Context.Pr_SaveUserSettings(updatedByID, setting.SettingName, setting.SettingValue, userID);
             }
         }
 

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using Peldevio.Bratadex.ComponentModel;
-using Peldevio.Bratadex.Sdk;
-using Peldevio.Bratadex.Utility;
 
 namespace Peldevio.Bratadex.Admin.Wf
 {

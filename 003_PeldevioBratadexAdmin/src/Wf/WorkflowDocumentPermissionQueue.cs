@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Peldevio.Bratadex.ComponentModel;
-using Peldevio.Bratadex.Sdk;
 
 namespace Peldevio.Bratadex.Admin.Wf
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using Peldevio.Bratadex.ComponentModel;
-using Peldevio.Bratadex.Sdk;
 
 namespace Peldevio.Bratadex.Admin.Wf
 {

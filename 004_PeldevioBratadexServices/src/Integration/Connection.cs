@@ -1,4 +1,3 @@
-using Peldevio.Bratadex.Context;
 using System;
 using System.Collections.Generic;
 using System.Web.Script.Serialization;

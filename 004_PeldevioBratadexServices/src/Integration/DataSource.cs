@@ -1,5 +1,4 @@
 using Peldevio.Bratadex.ComponentModel;
-using Peldevio.Bratadex.Context;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using Peldevio.Bratadex.Context;
 using System;
 using System.Net;
 using System.Web;

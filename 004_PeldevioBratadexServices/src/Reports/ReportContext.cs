@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using Peldevio.Bratadex.Modularity;
 
 namespace Peldevio.Bratadex.Services.Reports
 {

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using Peldevio.Bratadex.ComponentModel;
-using Peldevio.Bratadex.Modularity;
 
 namespace Peldevio.Bratadex.Services.Reports
 {

@@ -69,7 +69,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
                 from result in results.ChildNodes.Cast<System.Xml.XmlElement>()
                 let errorCode = result.FirstChild
                 let hasError = errorCode.InnerText != "0x00000000"
-                let row = result["row", "z"]
+                let row = result["row", "#RowsetSchema"]
                 select new SPResult()
                 {
                     HasError = hasError,

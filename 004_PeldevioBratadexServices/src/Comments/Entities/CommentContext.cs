@@ -4,6 +4,7 @@ namespace Peldevio.Bratadex.Services.Comments.Entities
     using System.Data.Entity;
     using System.Data.Entity.Core.Objects;
     using System.Data.Entity.Infrastructure;
+    using Peldevio.Bratadex.Admin.Crm;
     
     /// <summary>
     /// Database-first context; the model comes from the "CommentContext" connection string entry,

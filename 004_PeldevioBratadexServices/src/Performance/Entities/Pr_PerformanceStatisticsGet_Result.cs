@@ -1,6 +1,5 @@
 namespace Peldevio.Bratadex.Services.Performance.Entities
 {
-    using Peldevio.Bratadex.Context;
     using System;
     
     /// <summary>
