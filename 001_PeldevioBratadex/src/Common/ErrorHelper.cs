@@ -47,6 +47,7 @@ namespace Peldevio.Bratadex.Common
             //Only log to error log if sentry key exists
             if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["SentryDsn"]))
             {
+                if (_sentry == null) _sentry = SentrySdk.Init(ConfigurationManager.AppSettings["SentryDsn"]);
                 SentrySdk.WithScope(scope =>
                 {
                     // UserName returns an empty string, not null, for anonymous users, so an empty
