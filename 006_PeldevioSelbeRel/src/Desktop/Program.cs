@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Diagnostics;
 using Newtonsoft.Json;
-using System.Diagnostics.Eventing.Reader;
 using Peldevio.Bratadex.ActiveX.DocumentScanner;
 using Peldevio.SelbeRel.ActiveX.Printing;
 using Peldevio.Bratadex.ActiveX.DocumentScanner.EventArgs;
 using System.Drawing.Printing;
 using System.Reflection;
-using Peldevio.SelbeRel.Desktop.ApiModels;
-using Peldevio.SelbeRel.Desktop.IdentityServerModels;
 
 namespace Peldevio.SelbeRel.Desktop
 {

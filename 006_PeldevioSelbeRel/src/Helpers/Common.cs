@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -18,9 +19,14 @@ namespace Peldevio.SelbeRel.Helpers
         private const string CDNURL_V1_Production = "https://cdn.licensing.example/ClientSetup/";
         private const string CDNURL_V1_QA = "https://qa-cdn.licensing.example/ClientSetup/";
         private const string CDNURL_V1_Dev = "https://dev-cdn.licensing.example/ClientSetup/";
+        // When set (e.g. http://127.0.0.1:8790/), replaces the base address of every environment:
+        // API = ServiceUrl + "1.0/", CDN = ServiceUrl + "ClientSetup/".
+        private static readonly string ServiceUrl = ConfigurationManager.AppSettings["ServiceUrl"];
         public string ApiKey { get; set; }
         public string ApiUserEmail { get; set; }
         public APIVersion ApiVersion { get; set; }
+        // The Error of the last GET or POST, for callers whose result drops it.
+        public string LastError { get; set; }
 
         /// <summary>
         /// Matching is case-sensitive and exact. Any other value leaves ApiVersion as it was.
@@ -45,6 +51,11 @@ namespace Peldevio.SelbeRel.Helpers
         {
             get
             {
+                if (!string.IsNullOrEmpty(ServiceUrl))
+                {
+                    return ServiceUrl + Version + "/";
+                }
+
                 // Any value other than the three known ones falls back to the development address.
                 switch (this.ApiVersion)
                 {
@@ -66,6 +77,11 @@ namespace Peldevio.SelbeRel.Helpers
             {
                 // Follows the same environment choice as ApiUrl, so service and download addresses
                 // always come from the same environment.
+                if (!string.IsNullOrEmpty(ServiceUrl))
+                {
+                    return ServiceUrl + "ClientSetup/";
+                }
+
                 switch (this.ApiVersion)
                 {
                     case APIVersion.V1_PRD:
@@ -123,6 +139,7 @@ namespace Peldevio.SelbeRel.Helpers
                 result.Error = ex.Message;
             }
 
+            LastError = result.Error;
             return result;
         }
 
@@ -163,6 +180,7 @@ namespace Peldevio.SelbeRel.Helpers
                 result.Error = ex.Message;
             }
 
+            LastError = result.Error;
             return result;
         }
 

@@ -24,6 +24,21 @@ namespace Peldevio.SelbeRel.Helpers
             SetApiVersion(environment);
         }
 
+        public dynamic GetLatestVersion()
+        {
+            dynamic result = new ExpandoObject();
+
+            var apiResult = ApiRequestGET(ApiUrl + "Desktop/GetLatestVersion");
+
+            if (apiResult.Success)
+            {
+                var jsonString = JsonConvert.SerializeObject(apiResult.Result);
+                result = JsonConvert.DeserializeObject<dynamic>(jsonString);
+            }
+
+            return result;
+        }
+
         public dynamic GetPrintoutData(string verificationToken)
         {
             // On failure an empty ExpandoObject is returned, not null, so callers must check for
