@@ -76,6 +76,7 @@ namespace Peldevio.Tests.Bratadex
         [InlineData("12345", 9, 2, "12345")]          // start past the end: unchanged
         [InlineData("123456789", 2, 3, "1XXX56789")]  // 1-based start and length
         [InlineData("123456789", 8, 5, "1234567XX")]  // length cut at the end
+        [InlineData("111222333", 2, 2, "1XX222333")]  // only the chosen span, not its repeats
         [InlineData("123456789", 3, null, "123XXX789")] // no length: default mask
         [InlineData("abcd", null, null, "aXXd")]      // shorter than 6
         [InlineData("abcdef", null, null, "abXXef")]  // 6 to 7

@@ -74,8 +74,9 @@ namespace Peldevio.Bratadex.Common
             }
             catch
             { //throw away connection and get a new one next call
-                // Dropping the instance forces a new backing cache to be built on the next call;
-                // failures are reported as a cache miss.
+                // Dropping the instance, after closing its connection, forces a new backing cache to
+                // be built on the next call; failures are reported as a cache miss.
+                (_cacheContext as IDisposable)?.Dispose();
                 _cacheContext = null;
                 return default(T);
             }
@@ -88,6 +89,7 @@ namespace Peldevio.Bratadex.Common
                 CacheContextContainer.Set(key, value, cacheExpirationMinutes);
             }
             catch {
+                (_cacheContext as IDisposable)?.Dispose();
                 _cacheContext = null;
             }
         }
@@ -100,6 +102,7 @@ namespace Peldevio.Bratadex.Common
             }
             catch
             {
+                (_cacheContext as IDisposable)?.Dispose();
                 _cacheContext = null;
             }
         }
@@ -112,12 +115,13 @@ namespace Peldevio.Bratadex.Common
             }
             catch
             {
+                (_cacheContext as IDisposable)?.Dispose();
                 _cacheContext = null;
             }
         }
     }
 
-    public class CacheContextRedis : ICacheContext
+    public class CacheContextRedis : ICacheContext, IDisposable
     {
         ConnectionMultiplexer _connection;
         IDatabase _cache;
@@ -129,6 +133,7 @@ namespace Peldevio.Bratadex.Common
         }
         
         private void Connect() {
+            _connection?.Dispose();
             _connection = ConnectionMultiplexer.Connect(ConfigurationManager.AppSettings["RedisConnection"].ToString());
             _cache = _connection.GetDatabase();
         }
@@ -176,8 +181,7 @@ namespace Peldevio.Bratadex.Common
 
         public void Clear()
         {
-            // Only the first endpoint is flushed; FlushDatabase and FlushAllDatabases run in that
-            // order inside one try, so a failure in the first skips the second.
+            // Only this cache's database on the first endpoint is flushed; a failure is swallowed.
             if (_connection == null || !_connection.IsConnected) Connect();
 
             var endPoints = _connection.GetEndPoints();
@@ -186,9 +190,14 @@ namespace Peldevio.Bratadex.Common
                 var server = _connection.GetServer(endPoints[0]);
                 if (server != null)
                 {
-                    try { server.FlushDatabase(); server.FlushAllDatabases();  } catch { }
+                    try { server.FlushDatabase(_cache.Database); } catch { }
                 }
             }
+        }
+
+        public void Dispose()
+        {
+            _connection?.Dispose();
         }
 
         private static readonly JavaScriptSerializer Serializer = new JavaScriptSerializer

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Dynamic;
 using System.Globalization;
 using System.IO;
@@ -26,8 +28,26 @@ namespace Peldevio.Bratadex.Common
             return string.IsNullOrEmpty(reader)
                 ? null
                 : new DictionaryValueProvider<object>(
-                    JsonConvert.DeserializeObject<ExpandoObject>(reader, new ExpandoObjectConverter()),
+                    Flatten(JsonConvert.DeserializeObject<ExpandoObject>(reader, new ExpandoObjectConverter())),
                     CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// Nested objects and arrays become dotted and indexed keys ("order.lines[0].name"), the names the model
+        /// binder looks up.
+        /// </summary>
+        private static Dictionary<string, object> Flatten(object value, string prefix = "", Dictionary<string, object> backingStore = null)
+        {
+            backingStore = backingStore ?? new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            if (value is IDictionary<string, object> dictionary)
+                foreach (var entry in dictionary)
+                    Flatten(entry.Value, prefix == "" ? entry.Key : prefix + "." + entry.Key, backingStore);
+            else if (value is IList list)
+                for (var i = 0; i < list.Count; i++)
+                    Flatten(list[i], prefix + "[" + i + "]", backingStore);
+            else
+                backingStore[prefix] = value;
+            return backingStore;
         }
     }
 }

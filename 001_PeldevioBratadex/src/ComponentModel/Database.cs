@@ -71,10 +71,8 @@ namespace Peldevio.Bratadex.ComponentModel
             var entry = Context.Entry(entity);
             var keyMembers = GetKeyMembers(entity);
             DbContext dbContext = Context;
-            // Only the first key member is used for the lookup, so an entity with a composite key
-            // is found by part of its key only; Find then rejects the single value because it does
-            // not match the key count.
-            var target = GetByID<TEntity>(entry.Property(keyMembers[0]).CurrentValue);
+            // Every key member's value goes to the lookup, in key order, so composite keys are found too.
+            var target = dbSet.Find(keyMembers.Select(k => entry.Property(k).CurrentValue).ToArray());
 
             if (target == null)
             {
@@ -138,9 +136,9 @@ namespace Peldevio.Bratadex.ComponentModel
             }
             catch (Exception ex)
             {
-                // When the message mentions an inner exception the inner message is logged
-                // instead, so a wrapped save failure shows its cause.
-                Trace.WriteLine($"{DateTime.Now:yyyy-MM-dd HH:mm:ss} DATABASE ENTITY ERROR --> {(ex.Message.ToLower().Contains("inner exception") ? ex.InnerException.Message : ex.Message)}");
+                // When the message mentions an inner exception and there is one, the inner message
+                // is logged instead, so a wrapped save failure shows its cause.
+                Trace.WriteLine($"{DateTime.Now:yyyy-MM-dd HH:mm:ss} DATABASE ENTITY ERROR --> {(ex.Message.ToLower().Contains("inner exception") && ex.InnerException != null ? ex.InnerException.Message : ex.Message)}");
                 throw;
             }
         }

@@ -176,7 +176,7 @@ namespace Peldevio.Bratadex.Utilities
 
             //make and return 
             //------------------
-            return originalValue.Replace(substring, defaultMask);
+            return originalValue.Remove(partStartIndex, partLength).Insert(partStartIndex, defaultMask);
             }
         }
 }

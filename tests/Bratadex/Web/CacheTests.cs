@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Peldevio.Bratadex.Common;
 using StackExchange.Redis;
 using Xunit;
@@ -110,6 +111,34 @@ namespace Peldevio.Tests.Bratadex.Web
 
             Assert.Equal("miss", Get(backend, "first-order"));
             Assert.Equal("miss", Get(backend, "second-order"));
+        }
+
+        [Fact]
+        public void Redis_clear_leaves_the_other_databases_of_the_server()
+        {
+            using (var redis = ConnectionMultiplexer.Connect(Redis))
+            {
+                redis.GetDatabase(1).StringSet("other-app-key", "kept");
+                App("redis").Send(c => { new CacheContext().Clear(); return ""; });
+
+                Assert.Equal("kept", (string)redis.GetDatabase(1).StringGet("other-app-key"));
+            }
+        }
+
+        [Fact]
+        public void A_failed_redis_call_closes_the_connection_it_throws_away()
+        {
+            using (var app = WebApp.Start("RedisConnection=" + Redis + ",name=failing-cache"))
+            using (var redis = ConnectionMultiplexer.Connect(Redis))
+            {
+                redis.GetDatabase().ListRightPush("list-key", "not a string");
+                Func<int> open = () => redis.GetServer(redis.GetEndPoints()[0]).ClientList().Count(c => c.Name == "failing-cache");
+
+                // The key holds a list, so reading it as a string fails inside the cache call.
+                Assert.Equal("miss", app.Send(c => new CacheContext().Get<CachedOrder>("list-key") == null ? "miss" : "hit").Body);
+
+                Assert.True(Peldevio.Tests.Desktop.DesktopRun.WaitFor(() => open() == 0, 10), open() + " connections left open");
+            }
         }
     }
 }

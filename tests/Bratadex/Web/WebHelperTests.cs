@@ -174,6 +174,18 @@ namespace Peldevio.Tests.Bratadex.Web
         }
 
         [Fact]
+        public void Value_provider_gives_nested_values_under_dotted_and_indexed_names()
+        {
+            var response = _web.Send(c =>
+            {
+                var values = new JsonDotNetValueProviderFactory().GetValueProvider(ControllerContextOf(c));
+                return values.GetValue("order.address.city").AttemptedValue + "|" + values.GetValue("order.lines[1].name").AttemptedValue;
+            }, verb: "POST", contentType: "application/json", body: "{\"order\":{\"address\":{\"city\":\"Brno\"},\"lines\":[{\"name\":\"Pen\"},{\"name\":\"Ink\"}]}}");
+
+            Assert.Equal("Brno|Ink", response.Body);
+        }
+
+        [Fact]
         public void Cookies_are_read_from_the_request_and_written_to_the_response()
         {
             var response = _web.Send(c =>
