@@ -28,9 +28,10 @@ namespace Peldevio.Tests.Admin
         }
 
         [Fact]
-        public void UserToJsonWritesRolesAndSettingsButNotIgnoredMembersOrLoops()
+        public void UserToJsonWritesRolesAndSettingsButNotIgnoredMembersSecretsOrLoops()
         {
-            var user = new User { UserID = 5, KnownAs = "Jana", FingerprintTemplate = new byte[] { 1, 2 } };
+            var user = new User { UserID = 5, KnownAs = "Jana", FingerprintTemplate = new byte[] { 1, 2 },
+                PasswordHash = "hash", PasswordSalt = "salt", PasswordAnswerHash = "answer-hash", NewPassword = "secret" };
             var role = new Role { Name = "Clerk", Users = new List<User> { user } };
             user.Roles.Add(role);
             user.UserSettings.Add(new UserSetting { SettingName = "Theme", SettingValue = "Dark", User = user });
@@ -45,6 +46,9 @@ namespace Peldevio.Tests.Admin
             Assert.Null(json["UserSettings"][0]["User"]);
             Assert.Null(json["FingerprintTemplate"]);
             Assert.Null(json["UserStatus"]);
+            Assert.DoesNotContain("hash", user.ToJson());
+            Assert.DoesNotContain("salt", user.ToJson());
+            Assert.DoesNotContain("secret", user.ToJson());
             Assert.True((bool)json["HasFingerprintTemplate"]);
         }
 

@@ -22,12 +22,10 @@ namespace Peldevio.Bratadex.Admin.Audit
         }
 
         /// <summary>
-        /// Every filter here is non-nullable, so the procedure always receives a value for each; a
-        /// caller cannot leave source, action, entity, item, user or dates unset through this
-        /// method.
+        /// A null filter passes through as a database null, so the search is not restricted by it.
         /// </summary>
-        public IEnumerable<object> SearchAuditHistory(Int16 sourceID, Int16 actionID, Int16 entityID, Int64 itemID,
-            Boolean? isCritical, Boolean? isException, Int64 createdByID, DateTime startDate, DateTime endDate)
+        public IEnumerable<object> SearchAuditHistory(Int16? sourceID, Int16? actionID, Int16? entityID, Int64? itemID,
+            Boolean? isCritical, Boolean? isException, Int64? createdByID, DateTime? startDate, DateTime? endDate)
         {
             // ToList drains the ObjectResult, which can be enumerated only once, before it leaves
             // this method.
@@ -36,7 +34,7 @@ namespace Peldevio.Bratadex.Admin.Audit
         }
 
         /// <summary>
-        /// Unlike SearchAuditHistory, null arguments pass through as database nulls.
+        /// As in SearchAuditHistory, null arguments pass through as database nulls.
         /// </summary>
         public IEnumerable<object> SearchAuditSystemLog(String tableName, Int64? tableKey, String tableOperation, Int64? createdByID,
             DateTime? startDate, DateTime? endDate)

@@ -56,8 +56,10 @@ namespace Peldevio.Bratadex.Admin.Crm
         {
 
             // entityID widens from short to int to match the procedure parameter; the dates always
-            // go through as values, never as nulls.
-            return Context.Pr_MessageSearch(entityID, itemID, sender, recipients, isHtml, startDate, endDate).ToList();
+            // go through as values, never as nulls. The procedure takes no creator, so the rows it
+            // returns are narrowed to createdByID here.
+            return Context.Pr_MessageSearch(entityID, itemID, sender, recipients, isHtml, startDate, endDate)
+                .Where(m => m.CreatedByID == createdByID).ToList();
         }
         #endregion
 
@@ -85,7 +87,7 @@ namespace Peldevio.Bratadex.Admin.Crm
         /// <returns></returns>
         public IEnumerable<MessageTemplateSqlTest> MessageTemplateSqlTester(long messageTemplateID)
         {
-            return Context.Pr_MessageTemplateSqlTester(messageTemplateID);
+            return Context.Pr_MessageTemplateSqlTester(messageTemplateID).ToList();
         }
         #endregion
 

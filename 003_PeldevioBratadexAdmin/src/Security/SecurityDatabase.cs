@@ -86,10 +86,9 @@ namespace Peldevio.Bratadex.Admin.Security
 
         public List<Role> GetUserRoles(long userID)
         {
-            // Include is needed because lazy loading is off; FirstOrDefault gives null for an
-            // unknown user, and the next line then throws.
+            // Include is needed because lazy loading is off; an unknown user has no roles.
             var obj = this.Context.Users.Include("Roles").Where(a => a.UserID == userID).FirstOrDefault();
-            return obj.Roles.ToList();
+            return obj == null ? new List<Role>() : obj.Roles.ToList();
         }
 
         public List<UserSetting> GetUserSettings(long userID)
@@ -133,9 +132,9 @@ namespace Peldevio.Bratadex.Admin.Security
 
         public Role GetRoleByID(long roleID)
         {
-            // An unknown roleID leaves the list empty, so indexing it throws.
+            // An unknown roleID leaves the list empty, and null is returned.
             var obj = this.Context.Roles.Include("RoleSecurables").Where(s => s.RoleID == roleID).ToList();
-            return obj[0];
+            return obj.FirstOrDefault();
         }
 
         public List<Pr_GetActiveUsers_Result> GetActiveUsers(long userID)

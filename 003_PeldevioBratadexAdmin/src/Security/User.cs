@@ -29,12 +29,18 @@ namespace Peldevio.Bratadex.Admin.Security
         public string Cell { get; set; }
         public bool IsPasswordExpired { get; set; }
         public DateTime PasswordDate { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string PasswordHash { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string PasswordSalt { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string PasswordChallenge { get; set; }
         public string PasswordQuestion { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string PasswordAnswerHash { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string PasswordAnswerSalt { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string PasswordAnswerChallenge { get; set; }
         /// <summary>
         /// Left out of JavaScriptSerializer output, so the raw template bytes never go into JSON;
@@ -76,10 +82,13 @@ namespace Peldevio.Bratadex.Admin.Security
         public string FingerprintTemplateHEX { get; set; }
 
         /// <summary>
-        /// Has no matching column in the shown model; it carries a plain value from callers.
+        /// Has no matching column in the shown model; it carries a plain value from callers and, like the
+        /// password hashes, salts and challenges, is left out of JSON.
         /// </summary>
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string NewPassword { get; set; }
 
+        [System.Web.Script.Serialization.ScriptIgnore]
         public string NewPasswordAnswer { get; set; }
     }
 }
