@@ -26,6 +26,10 @@ namespace Peldevio.SelbeRel.Data.Models
         /// </summary>
         public Nullable<int> TotalMembersCleaned { get; set; }
         public Nullable<int> TotalLicencesCleaned { get; set; }
+        /// <summary>
+        /// Left out of JSON: the association already holds this summary.
+        /// </summary>
+        [System.Web.Script.Serialization.ScriptIgnore]
         public virtual Associations Association { get; set; }
     }
 }

@@ -29,6 +29,10 @@ namespace Peldevio.SelbeRel.Data.Models
         public long ApplicationDetailID { get; set; }
         public long ApplicationLicenceID { get; set; }
     
+        /// <summary>
+        /// Left out of JSON: the licence already holds this detail in its collection.
+        /// </summary>
+        [System.Web.Script.Serialization.ScriptIgnore]
         public virtual Licence Licence { get; set; }
         public virtual Vehicle Vehicle { get; set; }
         /// <summary>

@@ -6,8 +6,8 @@ namespace Peldevio.SelbeRel.Data.Models
     public partial class PlaceType
     {
         /// <summary>
-        /// Places is not marked ScriptIgnore, so serialising a PlaceType pulls in every place and
-        /// their types again.
+        /// Places is marked ScriptIgnore, so serialising a PlaceType or a Place does not walk from
+        /// the type back into its places.
         /// </summary>
         public PlaceType()
         {
@@ -20,6 +20,7 @@ namespace Peldevio.SelbeRel.Data.Models
         public Nullable<long> OlasID { get; set; }
         public Nullable<long> LtpsID { get; set; }
     
+        [System.Web.Script.Serialization.ScriptIgnore]
         public virtual ICollection<Place> Places { get; set; }
     }
 }

@@ -119,9 +119,10 @@ namespace Peldevio.SelbeRel.Data.Models
         public bool IsCancelled { get; set; }
 
 		/// <summary>
-		/// Unlike RouteStatus, this collection is not hidden, so serialising a type also serialises
-		/// its routes.
+		/// Hidden like RouteStatus's, so serialising a route does not walk from its type back into
+		/// the routes.
 		/// </summary>
+		[ScriptIgnore]
 		public virtual ICollection<Route> Routes { get; set; }
 
 	}

@@ -1,6 +1,8 @@
 using System.Linq;
+using System.Web.Script.Serialization;
 using System.Xml;
 using System.Xml.Linq;
+using Peldevio.Bratadex.Services.Documents.Entities;
 using Peldevio.Bratadex.Services.Integration;
 using Peldevio.Bratadex.Services.SharePoint;
 using Xunit;
@@ -9,6 +11,15 @@ namespace Peldevio.Tests.Services
 {
     public class ServicesTests
     {
+        [Fact]
+        public void UserWithLoadedScanSessionsSerializesWithoutACycle()
+        {
+            var user = new DocumentsUser { KnownAs = "Jana" };
+            user.ScanSessions.Add(new ScanSession { ScanToken = "t1", User = user });
+
+            Assert.Contains("\"KnownAs\":\"Jana\"", new JavaScriptSerializer().Serialize(user));
+        }
+
         [Fact]
         public void ListInfoSplitsListAddressIntoSiteAndServices()
         {

@@ -67,7 +67,7 @@ namespace Peldevio.Bratadex.Services.Documents
                 Update(document);
                 Save();
 
-                Upload(document, uploadedByUserName, content);
+                Upload(document, uploadedByUserName, content, false);
             }
             else //First time upload or user selected another existing documnet
             {
@@ -98,7 +98,7 @@ namespace Peldevio.Bratadex.Services.Documents
                     // passes it to the SQL store.
                     Insert(document);
                     Save();
-                    Upload(document, uploadedByUserName, content);
+                    Upload(document, uploadedByUserName, content, true);
                 }
             }
             //Write to audit entry
@@ -266,7 +266,7 @@ namespace Peldevio.Bratadex.Services.Documents
             return result;
         }
 
-        void Upload(Document doc, string uploadedByUserName, byte[] content)
+        void Upload(Document doc, string uploadedByUserName, byte[] content, bool isNewDocument)
         {
             string fileName = doc.Description;
             string ext = System.IO.Path.GetExtension(fileName);
@@ -316,12 +316,15 @@ namespace Peldevio.Bratadex.Services.Documents
                         break;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                //Delete the previously uploaded file
-                this.Delete(doc.CreatedByID, doc.DocumentID);
+                //Delete the document just created for this upload; a replaced document keeps its content
+                if (isNewDocument)
+                {
+                    this.Delete(doc.CreatedByID, doc.DocumentID);
+                }
                 //Re-throw it up so the client know that upload has failed
-                throw ex;
+                throw;
             }
         }
 

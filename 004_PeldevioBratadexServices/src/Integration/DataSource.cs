@@ -74,6 +74,14 @@ namespace Peldevio.Bratadex.Services.Integration
         public readonly System.Collections.Generic.List<DataSourceProperty> Properties = new System.Collections.Generic.List<DataSourceProperty>();
         public readonly System.Collections.Generic.List<DataSourceProperty> KeyProperties = new System.Collections.Generic.List<DataSourceProperty>();
         public readonly System.Collections.Generic.List<DataSourceProperty> TitleProperties = new System.Collections.Generic.List<DataSourceProperty>();
+
+        /// <summary>
+        /// A shallow copy: the copy's own values can change, the lists and headers stay shared.
+        /// </summary>
+        public DataSource Clone()
+        {
+            return (DataSource)MemberwiseClone();
+        }
     }
 
     #region Data Entity

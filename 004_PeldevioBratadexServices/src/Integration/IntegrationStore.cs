@@ -83,11 +83,15 @@ namespace Peldevio.Bratadex.Services.Integration
 
             if (!string.IsNullOrEmpty(requestQuery))
             {
+                // A copy, so the shared (cached) data source keeps its configured query.
+                ds = ds.Clone();
                 ds.RequestQuery = requestQuery;
             }
 
 
-            var cacheKey = CachePrefix + name;
+            // Requests with parameters or another query are cached apart from the plain one.
+            var cacheKey = CachePrefix + name + (string.IsNullOrEmpty(queryString) && string.IsNullOrEmpty(requestQuery)
+                ? string.Empty : "?" + queryString + "|" + requestQuery);
             var isCacheEnabled = CacheContext != null && IsCacheEnabled && ds.IsCacheEnabled;
             if (isCacheEnabled)
             {
@@ -107,10 +111,10 @@ namespace Peldevio.Bratadex.Services.Integration
                 case ConnectionTypeEnum.Odbc: 
                 case ConnectionTypeEnum.Oracle:
 
-                    result = ExecuteDbRequest(ds, nameValueCollection);
+                    result = ExecuteDbRequest(ds, nameValueCollection) ?? EmptyResult;
                     break;
                 case ConnectionTypeEnum.Web:
-                    result = ExecuteWebRequest(ds, nameValueCollection);
+                    result = ExecuteWebRequest(ds, nameValueCollection) ?? EmptyResult;
                     break;
             }
 
@@ -197,8 +201,9 @@ namespace Peldevio.Bratadex.Services.Integration
 
         DataSource GetDataSource(string dataSourceName)
         {
+            DataSource ds;
             return IsCacheEnabled
-                       ? DataSources[dataSourceName]
+                       ? (DataSources.TryGetValue(dataSourceName, out ds) ? ds : null)
                        : Read(dataSourceName);
         }
 
@@ -292,24 +297,26 @@ namespace Peldevio.Bratadex.Services.Integration
         {
             string responseText = string.Empty;
 
-            var client = new IntegrationWebClient();
-            client.Headers.Add(ds.RequestHeadersCollection);
-
-            if (ds.AuthTypeEnum == AuthTypeEnum.NetworkCredential)
+            using (var client = new IntegrationWebClient())
             {
-                client.Credentials = new NetworkCredential(ds.AuthUser, ds.AuthPassword, ds.AuthDomain);
-            }
+                client.Headers.Add(ds.RequestHeadersCollection);
 
-            var parameters = GetWebParameters(ds, queryString);
-            switch (ds.CommandTypeEnum)
-            {
-                case CommandTypeEnum.Get:
-                    var url = string.Format("{0}?{1}", ds.ConnectionString, parameters);
-                    responseText = client.DownloadString(url);
-                    break;
-                case CommandTypeEnum.Post:
-                    responseText = client.UploadString(ds.ConnectionString, parameters);
-                    break;
+                if (ds.AuthTypeEnum == AuthTypeEnum.NetworkCredential)
+                {
+                    client.Credentials = new NetworkCredential(ds.AuthUser, ds.AuthPassword, ds.AuthDomain);
+                }
+
+                var parameters = GetWebParameters(ds, queryString);
+                switch (ds.CommandTypeEnum)
+                {
+                    case CommandTypeEnum.Get:
+                        var url = string.Format("{0}?{1}", ds.ConnectionString, parameters);
+                        responseText = client.DownloadString(url);
+                        break;
+                    case CommandTypeEnum.Post:
+                        responseText = client.UploadString(ds.ConnectionString, parameters);
+                        break;
+                }
             }
 
             return ParseResponse(ds, responseText);
@@ -416,7 +423,8 @@ namespace Peldevio.Bratadex.Services.Integration
 
         static string GetWebParameters(DataSource ds, NameValueCollection queryString)
         {
-            return Regex.Replace(ds.RequestQuery, ParameterMatchPattern, m => GetDbParameterValue(queryString, m.Value));
+            // Each value is URL-encoded, so it stays one value of its own parameter.
+            return Regex.Replace(ds.RequestQuery, ParameterMatchPattern, m => HttpUtility.UrlEncode(GetDbParameterValue(queryString, m.Value)));
         }
 
         static IEnumerable<XElement> ParseResponse(DataSource ds, string responseText)

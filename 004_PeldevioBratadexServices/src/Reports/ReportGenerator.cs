@@ -146,8 +146,8 @@ namespace Peldevio.Bratadex.Services.Reports
                 }
 
                 // Values are read with the en-us culture, so dates and numbers must use that
-                // format.
-                rs.SetExecutionParameters(parameters, "en-us");
+                // format. The null slots are left out.
+                rs.SetExecutionParameters(parameters.Where(p => p != null).ToArray(), "en-us");
             }
             try
             {
@@ -165,9 +165,9 @@ namespace Peldevio.Bratadex.Services.Reports
             }
             catch (Exception x)
             {
-                // When the message mentions an inner exception, the inner message is the one
-                // returned.
-                error = x.Message.IndexOf("Inner Exception") != -1 ? x.InnerException.Message : x.Message;
+                // When the message mentions an inner exception and there is one, the inner message
+                // is the one returned.
+                error = x.Message.IndexOf("Inner Exception") != -1 && x.InnerException != null ? x.InnerException.Message : x.Message;
                 return null;
             }
         }

@@ -42,8 +42,10 @@ namespace Peldevio.Bratadex.Services.SharePoint
             // A trailing slash is trimmed so the joined URL has no doubled slash. folderPath and
             // fileName are used as given.
             listUrl = listUrl.TrimEnd('/');
-            var remoteClient = new WebClient { Credentials = _credentials };
-            return remoteClient.DownloadData(listUrl + "/" + folderPath + "/" + fileName);
+            using (var remoteClient = new WebClient { Credentials = _credentials })
+            {
+                return remoteClient.DownloadData(listUrl + "/" + folderPath + "/" + fileName);
+            }
         }
 
         public void Upload(string listUrl, string folderPath, string fileName, byte[] content)
@@ -330,7 +332,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
         }
 
         /// <summary>
-        /// The _disposed flag makes repeated calls harmless. The finalizer path skips the proxy,
+        /// The _disposed flag makes repeated calls harmless. The finalizer path skips the proxies,
         /// which may already be finalized.
         /// </summary>
         private void Dispose(bool disposing)
@@ -340,6 +342,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
                 if (disposing)
                 {
                     _listService.Dispose();
+                    _copyService.Dispose();
                 }
 
                 _disposed = true;

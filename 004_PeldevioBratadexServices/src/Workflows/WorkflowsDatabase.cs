@@ -57,13 +57,13 @@ namespace Peldevio.Bratadex.Services.Workflows
         public List<Vw_WorkflowInstance> GetWorkflowInstances(long userID, string workflowStatusList, bool includeActiveTasksOnly, long workflowInstanceID, string referenceNumber)
         {
             // The filtering is done by the search procedure. The status list is passed to it as
-            // one string.
+            // one string; a null reference number goes as a database null.
             return Context.Database.SqlQuery<Vw_WorkflowInstance>("EXEC Wf.Pr_WorkflowInstanceSearch @UserID, @WorkflowInstanceStatus, @IncludeActiveTasksOnly, @WorkflowInstanceID, @ReferenceNumber",
                  new SqlParameter("UserID", userID),
                  new SqlParameter("WorkflowInstanceStatus", workflowStatusList),
                  new SqlParameter("IncludeActiveTasksOnly", includeActiveTasksOnly),
                  new SqlParameter("WorkflowInstanceID", workflowInstanceID),
-                 new SqlParameter("ReferenceNumber", referenceNumber)
+                 new SqlParameter("ReferenceNumber", (object)referenceNumber ?? DBNull.Value)
                 ).ToList();
         }
 
@@ -86,7 +86,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                  new SqlParameter("WorkflowInstanceStatus", workflowStatusList),
                  new SqlParameter("IncludeActiveTasksOnly", includeActiveTasksOnly),
                  new SqlParameter("WorkflowInstanceID", workflowInstanceID),
-                 new SqlParameter("ReferenceNumber", referenceNumber)
+                 new SqlParameter("ReferenceNumber", (object)referenceNumber ?? DBNull.Value)
                 ).Where(a => a.WorkflowID == workflowID).ToList();
         }
 
@@ -282,8 +282,9 @@ namespace Peldevio.Bratadex.Services.Workflows
                                                             .Include("WorkflowInstanceParticipants.WorkflowTemplateParticipant.WorkflowTemplateParticipantRoles")
                                                             .Where(wi => wi.WorkflowInstanceID == workflowInstanceID).FirstOrDefault();
                 // Tasks are reordered by CreatedDate so consumers see them in creation order. The
-                // Include above does not guarantee any order.
-                inst.WorkflowInstanceTasks = inst.WorkflowInstanceTasks.OrderBy((a) => a.CreatedDate).ToList();
+                // Include above does not guarantee any order. An unknown ID gives null.
+                if (inst != null)
+                    inst.WorkflowInstanceTasks = inst.WorkflowInstanceTasks.OrderBy((a) => a.CreatedDate).ToList();
 
 
                 return inst;

@@ -108,6 +108,10 @@ namespace Peldevio.Bratadex.Services.Documents.Entities
         /// </summary>
         public virtual DocumentEntity Entity { get; set; }
 
+        /// <summary>
+        /// Left out of JSON: each scan session points back at this user.
+        /// </summary>
+        [ScriptIgnore]
         public virtual ICollection<ScanSession> ScanSessions { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace Peldevio.Bratadex.Services.Workflows.Entities
         public long UserID { get; set; }
         public DateTime Date { get; set; }
 
+        [System.Web.Script.Serialization.ScriptIgnore]
         public virtual WorkflowInstanceTask WorkflowInstanceTask { get; set; }
         public virtual WorkflowInstanceTaskStatus WorkflowInstanceTaskStatus { get; set; }
     }

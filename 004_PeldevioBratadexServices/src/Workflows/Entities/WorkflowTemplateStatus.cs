@@ -18,10 +18,12 @@ namespace Peldevio.Bratadex.Services.Workflows.Entities
         public string Description { get; set; }
         public bool IsCancelled { get; set; }
         /// <summary>
-        /// Kept out of JSON so serializing a status does not walk into every template using it.
+        /// Kept out of JSON so serializing a status does not walk into every template using it, nor
+        /// into histories that point back at it.
         /// </summary>
         [System.Web.Script.Serialization.ScriptIgnore]
         public virtual ICollection<WorkflowTemplate> WorkflowTemplates { get; set; }
+        [System.Web.Script.Serialization.ScriptIgnore]
         public virtual ICollection<WorkflowTemplateStatusHistory> WorkflowTemplateStatusHistories { get; set; }
     }
 }
