@@ -38,12 +38,21 @@ namespace Peldevio.Tests.Desktop
             return ":" + xvfb.StandardOutput.ReadLine().Trim();
         });
 
-        public DesktopRun(string dataJson)
+        static readonly DirectoryInfo baseDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+        static readonly DirectoryInfo repo = FindRepo();
+        /// <summary>The desktop's build output, with the updater beside it.</summary>
+        public static readonly string Bin = Path.Combine(repo.FullName, "006_PeldevioSelbeRel", "bin", baseDir.Parent.Name, baseDir.Name);
+
+        static DirectoryInfo FindRepo()
         {
-            var baseDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             var repo = baseDir;
             while (!File.Exists(Path.Combine(repo.FullName, "Directory.Build.props"))) repo = repo.Parent;
-            var bin = Path.Combine(repo.FullName, "006_PeldevioSelbeRel", "bin", baseDir.Parent.Name, baseDir.Name);
+            return repo;
+        }
+
+        public DesktopRun(string dataJson)
+        {
+            var bin = Bin;
             Directory.CreateDirectory(Dir);
             Directory.CreateDirectory(Cdn);
             foreach (var file in Directory.GetFiles(bin)) File.Copy(file, Path.Combine(Dir, Path.GetFileName(file)));

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace Peldevio.Tests.Desktop
@@ -18,6 +21,18 @@ namespace Peldevio.Tests.Desktop
                 Assert.Contains(run.Processes().Values, c => c.EndsWith(DesktopRun.Updater + " print_user@example.org_TOKEN_9.0.0.0"));
                 Assert.False(run.Requested("GetPrintoutData"));
             }
+        }
+
+        [Fact]
+        public void ProductionAddressesAreThoseOfTheProductionService()
+        {
+            // Without ServiceUrl (this test process has none), the environment's own addresses are used.
+            var type = Assembly.LoadFrom(Path.Combine(DesktopRun.Bin, DesktopRun.Desktop)).GetType("Peldevio.SelbeRel.Helpers.Common");
+            var common = Activator.CreateInstance(type);
+            type.GetMethod("SetApiVersion").Invoke(common, new object[] { "PRD" });
+
+            Assert.Equal("https://api.licensing.example/1.0/", type.GetProperty("ApiUrl").GetValue(common));
+            Assert.Equal("https://cdn.licensing.example/ClientSetup/", type.GetProperty("CdnUrl").GetValue(common));
         }
 
         [Fact]

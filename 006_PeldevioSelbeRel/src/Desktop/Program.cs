@@ -29,10 +29,12 @@ namespace Peldevio.SelbeRel.Desktop
                 key.SetValue(string.Empty, "URL: LegitimateDesktop Protocol");
                 key.SetValue("URL Protocol", string.Empty);
 
-                key = key.CreateSubKey(@"shell\open\command");
-                // Windows substitutes the whole link that was opened for %1, and it arrives as a
-                // command-line argument.
-                key.SetValue(string.Empty, myAppPath + " %1");
+                using (RegistryKey command = key.CreateSubKey(@"shell\open\command"))
+                {
+                    // Windows substitutes the whole link that was opened for %1, and it arrives as a
+                    // command-line argument.
+                    command.SetValue(string.Empty, myAppPath + " %1");
+                }
             }
 
             key.Close();

@@ -13,7 +13,7 @@ namespace Peldevio.SelbeRel.Helpers
     public class Common
     {
         private const string Version = "1.0";
-        private const string APIURL_V1_Production = "https://qa-api.licensing.example/1.0";
+        private const string APIURL_V1_Production = "https://api.licensing.example/1.0/";
         private const string APIURL_V1_QA = "https://qa-api.licensing.example/1.0/";
         private const string APIURL_V1_Dev = "https://dev-api.licensing.example/1.0/";
         private const string CDNURL_V1_Production = "https://cdn.licensing.example/ClientSetup/";

@@ -10,13 +10,13 @@ namespace Peldevio.SelbeRel.Helpers
     {
         private const string Version = "1.0";
 
-        private const string APIURL_V1_Production = @"http://api-qa.example/1.0";
-        private const string APIURL_V1_QA = @"http://api-qa.example/1.0/";        
-        private const string APIURL_V1_Dev = @"http://api-dev.example/1.0/";
+        private const string APIURL_V1_Production = @"https://api.example/1.0/";
+        private const string APIURL_V1_QA = @"https://api-qa.example/1.0/";        
+        private const string APIURL_V1_Dev = @"https://api-dev.example/1.0/";
 
-        private const string CDNURL_V1_Production = @"http://cdn.example/ClientSetup/";
-        private const string CDNURL_V1_QA = @"http://cdn-qa.example/ClientSetup/";
-        private const string CDNURL_V1_Dev = @"http://cdn-dev.example/ClientSetup/";
+        private const string CDNURL_V1_Production = @"https://cdn.example/ClientSetup/";
+        private const string CDNURL_V1_QA = @"https://cdn-qa.example/ClientSetup/";
+        private const string CDNURL_V1_Dev = @"https://cdn-dev.example/ClientSetup/";
 
         public string ApiKey { get; set; }
         public string ApiUserEmail { get; set; }
