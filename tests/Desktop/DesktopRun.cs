@@ -41,7 +41,7 @@ namespace Peldevio.Tests.Desktop
         static readonly DirectoryInfo baseDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
         static readonly DirectoryInfo repo = FindRepo();
         /// <summary>The desktop's build output, with the updater beside it.</summary>
-        public static readonly string Bin = Path.Combine(repo.FullName, "006_PeldevioSelbeRel", "bin", baseDir.Parent.Name, baseDir.Name);
+        public static readonly string Bin = Path.Combine(repo.FullName, "Peldevio.SelbeRel.Desktop", "bin", baseDir.Parent.Name, baseDir.Name);
 
         static DirectoryInfo FindRepo()
         {
