@@ -16,9 +16,7 @@ namespace Peldevio.Bratadex.Common
     {
         public T Get<T>(string key)
         {
-            T objectType = default(T);
-
-            return objectType;
+            return default(T);
         }
 
         public void Set(string key, object value, int cacheDurationMinutes) { }
@@ -134,7 +132,7 @@ namespace Peldevio.Bratadex.Common
         
         private void Connect() {
             _connection?.Dispose();
-            _connection = ConnectionMultiplexer.Connect(ConfigurationManager.AppSettings["RedisConnection"].ToString());
+            _connection = ConnectionMultiplexer.Connect(ConfigurationManager.AppSettings["RedisConnection"]);
             _cache = _connection.GetDatabase();
         }
 
@@ -218,14 +216,13 @@ namespace Peldevio.Bratadex.Common
             var context = System.Web.HttpContext.Current;
             if (context == null) return default(T);
 
-            var obj = context.Cache.Get(key);
             // Values are always written as byte arrays by Set, so this cast holds for entries
             // stored through this class.
-            byte[] b = (byte[])obj;
+            var bytes = (byte[])context.Cache.Get(key);
             
-            if (b != null)
+            if (bytes != null)
             {
-                return SerializationUtilities.Deserialize<T>(b);
+                return SerializationUtilities.Deserialize<T>(bytes);
             }
             else
             {

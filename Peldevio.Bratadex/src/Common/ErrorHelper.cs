@@ -71,16 +71,13 @@ namespace Peldevio.Bratadex.Common
         /// </summary>
         public static string ProcessError(Exception ex, string className, string method, Dictionary<string, object> additionalData = null)
         {
-            var error = "";
             var customTags = new Dictionary<string, string>();
             customTags.Add("Class", className);
             customTags.Add("Method", method);
 
             LogError(ex, customTags, additionalData);
 
-            error = GetError(ex);
-
-            return error;
+            return GetError(ex);
         }
     }
 }

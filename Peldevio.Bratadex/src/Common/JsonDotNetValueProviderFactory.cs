@@ -23,12 +23,12 @@ namespace Peldevio.Bratadex.Common
 
             var streamReader = new StreamReader(controllerContext.HttpContext.Request.InputStream);
             // Reads the whole request body; an empty body gives no provider.
-            var reader = streamReader.ReadToEnd();
+            var body = streamReader.ReadToEnd();
 
-            return string.IsNullOrEmpty(reader)
+            return string.IsNullOrEmpty(body)
                 ? null
                 : new DictionaryValueProvider<object>(
-                    Flatten(JsonConvert.DeserializeObject<ExpandoObject>(reader, new ExpandoObjectConverter())),
+                    Flatten(JsonConvert.DeserializeObject<ExpandoObject>(body, new ExpandoObjectConverter())),
                     CultureInfo.CurrentCulture);
         }
 

@@ -11,7 +11,7 @@ namespace Peldevio.Bratadex.Common
     /// </summary>
     public static class SerializationUtilities
     {
-        private static JsonSerializer JsonSerializer;
+        private static JsonSerializer _jsonSerializer;
 
         public static byte[] Serialize(object obj)
         {
@@ -30,7 +30,7 @@ namespace Peldevio.Bratadex.Common
         {
             if (typeof(T) == typeof(XElement))
             {
-                return DerializeXElement<T>(stream);
+                return DeserializeXElement<T>(stream);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace Peldevio.Bratadex.Common
         private static byte[] SerializeJson(object o)
         {
             // The serializer is created once and shared after the first call.
-            if (JsonSerializer == null)
+            if (_jsonSerializer == null)
             {
                 JsonSerializerSettings serializeSettings = new JsonSerializerSettings
                 {
@@ -56,13 +56,13 @@ namespace Peldevio.Bratadex.Common
                     DateTimeZoneHandling = DateTimeZoneHandling.Utc,
                     StringEscapeHandling = StringEscapeHandling.EscapeNonAscii,
                 };
-                JsonSerializer = JsonSerializer.Create(serializeSettings);
+                _jsonSerializer = JsonSerializer.Create(serializeSettings);
             }
             
             string json = "";
             using (StringWriter stringWriter = new StringWriter())
             {
-                JsonSerializer.Serialize(stringWriter, o);
+                _jsonSerializer.Serialize(stringWriter, o);
 
                 json = stringWriter.ToString();
             }
@@ -105,10 +105,10 @@ namespace Peldevio.Bratadex.Common
         }
 
         /// <summary>
-        /// Derializes the specified XML byte array to an object of type T.
+        /// Deserializes the specified XML byte array to an object of type T.
         /// </summary>
         /// <param name="stream">The byte array containing the serialized XML object.</param>
-        private static T DerializeXElement<T>(byte[] stream)
+        private static T DeserializeXElement<T>(byte[] stream)
         {
             // A null array gives the default value; the JSON path has no such check.
             if (stream == null)

@@ -70,7 +70,6 @@ namespace Peldevio.Bratadex.ComponentModel
             var dbSet = GetDbSet<TEntity>();
             var entry = Context.Entry(entity);
             var keyMembers = GetKeyMembers(entity);
-            DbContext dbContext = Context;
             // Every key member's value goes to the lookup, in key order, so composite keys are found too.
             var target = dbSet.Find(keyMembers.Select(k => entry.Property(k).CurrentValue).ToArray());
 
@@ -81,7 +80,7 @@ namespace Peldevio.Bratadex.ComponentModel
                 target = dbSet.Add(dbSet.Create());
             }
 
-            DbEntityEntry<TEntity> dbEntry = dbContext.Entry(target);
+            DbEntityEntry<TEntity> dbEntry = Context.Entry(target);
             // SetValues copies scalar properties by name from the passed object onto the tracked
             // target; navigation properties are not copied.
             dbEntry.CurrentValues.SetValues(entity);
@@ -157,7 +156,7 @@ namespace Peldevio.Bratadex.ComponentModel
             {
                 // Keys are matched only against the conceptual type named "Model." plus the
                 // runtime class name, so an entity in another model namespace yields an empty
-                // array and the caller's keyMembers[0] throws.
+                // array, and the lookup in Save then throws.
                 var members = metaData.Where(e => e.FullName.Equals("Model." + entityName)).SelectMany(e => e.KeyMembers).Select(e => e.Name);
                 return members.ToArray();
             }
@@ -257,16 +256,16 @@ namespace Peldevio.Bratadex.ComponentModel
         {
             // Properties come from the static type T, not the runtime type, so string properties
             // declared only on a derived class are left unchanged.
-            PropertyInfo[] arr = typeof(T).GetProperties();
+            PropertyInfo[] properties = typeof(T).GetProperties();
 
-            foreach (PropertyInfo info in arr)
+            foreach (PropertyInfo info in properties)
             {
-                object objvalue = typeof(T).GetProperty(info.Name).GetValue(entityObject, null);
-                if (info.PropertyType == typeof(string) && objvalue != null)
+                object value = typeof(T).GetProperty(info.Name).GetValue(entityObject, null);
+                if (info.PropertyType == typeof(string) && value != null)
                 {
                     // ToUpper uses the current culture, so results can differ between machine
                     // locales.
-                    string upperString = Convert.ToString(objvalue).ToUpper();
+                    string upperString = Convert.ToString(value).ToUpper();
                     info.SetValue(entityObject, upperString, null);
                 }
             }

@@ -169,8 +169,8 @@ namespace Peldevio.Bratadex.Security
                                     if (identifyResult.Indexes.Length == 1)
                                     {
                                         //User Found
-                                        SetAuthCookie(dataRowForUser.Field<String>("Email").ToString(), rememberMe, "AuthType=Forms");
-                                        userName = dataRowForUser.Field<String>("Email").ToString();
+                                        SetAuthCookie(dataRowForUser.Field<String>("Email"), rememberMe, "AuthType=Forms");
+                                        userName = dataRowForUser.Field<String>("Email");
                                         userIsIdentified = true;
                                     }
                                 }
@@ -190,8 +190,8 @@ namespace Peldevio.Bratadex.Security
                                     if (identifyResult.Indexes.Length == 1)
                                     {
                                         //User Found
-                                        SetAuthCookie(dataRow.Field<String>("Email").ToString(), rememberMe, "AuthType=Forms");
-                                        userName = dataRow.Field<String>("Email").ToString();
+                                        SetAuthCookie(dataRow.Field<String>("Email"), rememberMe, "AuthType=Forms");
+                                        userName = dataRow.Field<String>("Email");
                                         userIsIdentified = true;
                                         break;
                                     }

@@ -55,7 +55,7 @@ namespace Peldevio.Bratadex.Utilities
 
         public static string ByteArrayToString(byte[] buffer)
         {
-            return System.Text.Encoding.Unicode.GetString(buffer);
+            return Encoding.Unicode.GetString(buffer);
         }
 
         #endregion
@@ -71,12 +71,12 @@ namespace Peldevio.Bratadex.Utilities
             //---------
             if (partStartIndexParameter.HasValue)
                 {//1-based start index
-                partStartIndex = int.Parse(partStartIndexParameter.ToString());
+                partStartIndex = partStartIndexParameter.Value;
                 }
 
             if (partLengthParameter.HasValue)
                 {
-                partLength = int.Parse(partLengthParameter.ToString());
+                partLength = partLengthParameter.Value;
                 }
 
             //sanity:
@@ -90,7 +90,7 @@ namespace Peldevio.Bratadex.Utilities
             //------------------------
             string defaultMask = "";
             int originalLength = originalValue.Length;
-            int defaultsndex = 1;
+            int maskIndex = 1;
             string substring = "";
 
             //bound params
@@ -167,10 +167,10 @@ namespace Peldevio.Bratadex.Utilities
 
             //make mask
             //--------------------
-            while (defaultsndex <= partLength)
+            while (maskIndex <= partLength)
                 {
                 defaultMask += "X";
-                defaultsndex++;
+                maskIndex++;
                 }
 
 
