@@ -9,19 +9,19 @@ namespace Peldevio.Bratadex.ActiveX.DocumentScanner
             // Null and empty input both return null, not an empty string.
             if(buf == null || buf.Length == 0)
                 return null;
-            byte TempData = 0;
+            byte nibble = 0;
             int i = 0;
             StringBuilder stringBuilder = 
                 new StringBuilder(buf.Length*2);
             while (i < buf.Length)
             {
                 // High nibble goes first, so 0x3C becomes "3C".
-                TempData = (byte) (buf[i] & 0xf0);
-                TempData >>= 4;
-                TempData &= 0x0f;
-                stringBuilder.Append("0123456789ABCDEF"[TempData]);
-                TempData = (byte) (buf[i] & 0x0f);
-                stringBuilder.Append("0123456789ABCDEF"[TempData]);
+                nibble = (byte) (buf[i] & 0xf0);
+                nibble >>= 4;
+                nibble &= 0x0f;
+                stringBuilder.Append("0123456789ABCDEF"[nibble]);
+                nibble = (byte) (buf[i] & 0x0f);
+                stringBuilder.Append("0123456789ABCDEF"[nibble]);
                 i++;
             }//while        
 
@@ -31,13 +31,13 @@ namespace Peldevio.Bratadex.ActiveX.DocumentScanner
         {
             // Two characters per byte; an odd trailing character is dropped, and a non-hex pair
             // makes int.Parse throw.
-            byte[] retdata = new byte[s.Length/2];                   
-            for(int i= 0; i < retdata.Length; i++)
+            byte[] bytes = new byte[s.Length/2];                   
+            for(int i= 0; i < bytes.Length; i++)
             {
-                retdata[i] = (byte)int.Parse(s.Substring(i*2, 2), 
+                bytes[i] = (byte)int.Parse(s.Substring(i*2, 2), 
                     System.Globalization.NumberStyles.HexNumber);
             }
-            return retdata;
+            return bytes;
         }
     }
 }
