@@ -16,7 +16,7 @@ namespace Peldevio.Bratadex.Admin.Doc
 
         public IEnumerable<DocumentStoreType> GetStoreTypes()
         {
-            // Returns every row unfiltered, cancelled or not; Select adds nothing.
+            // Returns every row unfiltered; Select adds nothing.
             return Context.DocumentStoreTypes.Select(r => r).ToList();
         }
 

@@ -52,12 +52,12 @@ namespace Peldevio.Bratadex.Admin.Form
 
             // Include is needed because lazy loading is off; without it the question would be null
             // and the checks below would throw.
-            var list = Context.ChecklistResults.Include("ChecklistTemplateQuestion").Include("ChecklistTemplateQuestion.ChecklistTemplate")
+            var query = Context.ChecklistResults.Include("ChecklistTemplateQuestion").Include("ChecklistTemplateQuestion.ChecklistTemplate")
                                  .Where(q => q.EntityID == entityID && q.ItemID == itemID && q.ChecklistTemplateQuestion.IsCancelled == false).OrderBy(q => q.ChecklistTemplateQuestion.OrderBy);
 
             // Changing Result changes the tracked entity, so a later save would write the display
             // text back.
-            foreach (var result in list)
+            foreach (var result in query)
             {
                 if (dateFieldTypes.Contains(result.ChecklistTemplateQuestion.CaptureFieldID))
                 {
@@ -72,9 +72,9 @@ namespace Peldevio.Bratadex.Admin.Form
 
                 }
             }
-            // The query is deferred, so each enumeration of the result runs it again and fetches
-            // fresh values without the reformatting.
-            return list;
+            // The query is deferred, so each enumeration of the result runs it again; rows already
+            // tracked come back as the same instances and keep the reformatted values.
+            return query;
         }
 
         public IEnumerable<ChecklistTemplateQuestion> GetChecklistTemplateQuestionsAll(int entityID, long itemID)

@@ -8,8 +8,8 @@ namespace Peldevio.Bratadex.Admin.Integration
          : Database<BratadexAdminIntegrationContext>
     {
         /// <summary>
-        /// The second argument passes 900000 to the shown base class; what it controls is set
-        /// there.
+        /// The second argument is the command timeout in seconds, which the base class sets on the
+        /// underlying ObjectContext.
         /// </summary>
         public BratadexAdminIntegrationDatabase()
             : base(new BratadexAdminIntegrationContext(), 900000)
@@ -208,10 +208,10 @@ namespace Peldevio.Bratadex.Admin.Integration
             IEqualityComparer<SystemWorkflowInstanceSearchRecord>
         {
 
-            public bool Equals(SystemWorkflowInstanceSearchRecord abc, SystemWorkflowInstanceSearchRecord def)
+            public bool Equals(SystemWorkflowInstanceSearchRecord x, SystemWorkflowInstanceSearchRecord y)
             {
                 // Throws if either record is null.
-                return (abc.WorkflowInstanceID == def.WorkflowInstanceID);
+                return (x.WorkflowInstanceID == y.WorkflowInstanceID);
             }
 
             public int GetHashCode(SystemWorkflowInstanceSearchRecord obj)

@@ -3,7 +3,7 @@ namespace Peldevio.Bratadex.Admin.Integration
     public partial class IntegrationSystem
     {
         /// <summary>
-        /// One linked system, which the SystemIDs parameters above select.
+        /// One linked system, which the SystemIDs procedure parameters select.
         /// </summary>
         public int IntegrationSystemID { get; set; }
         public string Description { get; set; }

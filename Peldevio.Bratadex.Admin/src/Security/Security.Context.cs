@@ -37,7 +37,7 @@ namespace Peldevio.Bratadex.Admin.Security
         public virtual DbSet<Vw_User> Vw_User { get; set; }
     
         /// <summary>
-        /// Returns the value from ExecuteFunction for the procedure, not a count of rows.
+        /// Returns the affected-row count that ExecuteFunction reports for the procedure.
         /// </summary>
         public virtual int Pr_ClearUserSettings(Nullable<long> userID)
         {
@@ -50,11 +50,11 @@ namespace Peldevio.Bratadex.Admin.Security
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Pr_ClearUserSettings", userIDParameter);
         }
     
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<Pr_GetActiveUsers_Result> Pr_GetActiveUsers(Nullable<long> userID)
+        public virtual ObjectResult<Pr_GetActiveUsers_Result> Pr_GetActiveUsers(Nullable<long> userID)
         {
             var userIDParameter = userID.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("UserID", userID) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("UserID", typeof(long));
+                new ObjectParameter("UserID", userID) :
+                new ObjectParameter("UserID", typeof(long));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Pr_GetActiveUsers_Result>("Pr_GetActiveUsers", userIDParameter);
         }
@@ -63,11 +63,11 @@ namespace Peldevio.Bratadex.Admin.Security
         /// Maps the procedure's rows straight onto the RoleSecurable entity, so its columns must
         /// match that entity's mapping.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<RoleSecurable> Pr_GetRoleSecurables(Nullable<short> roleID)
+        public virtual ObjectResult<RoleSecurable> Pr_GetRoleSecurables(Nullable<short> roleID)
         {
             var roleIDParameter = roleID.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("RoleID", roleID) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("RoleID", typeof(short));
+                new ObjectParameter("RoleID", roleID) :
+                new ObjectParameter("RoleID", typeof(short));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<RoleSecurable>("Pr_GetRoleSecurables", roleIDParameter);
         }
@@ -76,15 +76,15 @@ namespace Peldevio.Bratadex.Admin.Security
         /// Two user IDs are passed to the procedure, with ReturnUserID first; the order must match
         /// the procedure's parameter list.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<User> Pr_GetUser(Nullable<long> returnUserID, Nullable<long> userID)
+        public virtual ObjectResult<User> Pr_GetUser(Nullable<long> returnUserID, Nullable<long> userID)
         {
             var returnUserIDParameter = returnUserID.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ReturnUserID", returnUserID) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ReturnUserID", typeof(long));
+                new ObjectParameter("ReturnUserID", returnUserID) :
+                new ObjectParameter("ReturnUserID", typeof(long));
     
             var userIDParameter = userID.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("UserID", userID) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("UserID", typeof(long));
+                new ObjectParameter("UserID", userID) :
+                new ObjectParameter("UserID", typeof(long));
     
             // Rows are mapped onto the User entity and not onto Pr_GetUser_Result, so the
             // procedure's columns must fit the User mapping.
@@ -94,20 +94,20 @@ namespace Peldevio.Bratadex.Admin.Security
         /// <summary>
         /// Maps onto User even though a separate result class with the same columns exists.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<User> Pr_GetUserByFingerPrintRequestToken(string token)
+        public virtual ObjectResult<User> Pr_GetUserByFingerPrintRequestToken(string token)
         {
             var tokenParameter = token != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Token", token) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Token", typeof(string));
+                new ObjectParameter("Token", token) :
+                new ObjectParameter("Token", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<User>("Pr_GetUserByFingerPrintRequestToken", tokenParameter);
         }
     
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<Pr_GetUserWorkflowBuddies_Result> Pr_GetUserWorkflowBuddies(Nullable<long> userID)
+        public virtual ObjectResult<Pr_GetUserWorkflowBuddies_Result> Pr_GetUserWorkflowBuddies(Nullable<long> userID)
         {
             var userIDParameter = userID.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("UserID", userID) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("UserID", typeof(long));
+                new ObjectParameter("UserID", userID) :
+                new ObjectParameter("UserID", typeof(long));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Pr_GetUserWorkflowBuddies_Result>("Pr_GetUserWorkflowBuddies", userIDParameter);
         }
@@ -115,20 +115,20 @@ namespace Peldevio.Bratadex.Admin.Security
         /// <summary>
         /// The role ID is passed as a string, so a numeric role must be converted before the call.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<Pr_GetUsersInRoles_Result> Pr_GetUsersInRoles(string roleID)
+        public virtual ObjectResult<Pr_GetUsersInRoles_Result> Pr_GetUsersInRoles(string roleID)
         {
             var roleIDParameter = roleID != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("RoleID", roleID) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("RoleID", typeof(string));
+                new ObjectParameter("RoleID", roleID) :
+                new ObjectParameter("RoleID", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Pr_GetUsersInRoles_Result>("Pr_GetUsersInRoles", roleIDParameter);
         }
     
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<string> Pr_ValidateFingerPrintRequestToken(string token)
+        public virtual ObjectResult<string> Pr_ValidateFingerPrintRequestToken(string token)
         {
             var tokenParameter = token != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Token", token) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Token", typeof(string));
+                new ObjectParameter("Token", token) :
+                new ObjectParameter("Token", typeof(string));
     
             // Gives a single string column; callers read only the first row.
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<string>("Pr_ValidateFingerPrintRequestToken", tokenParameter);

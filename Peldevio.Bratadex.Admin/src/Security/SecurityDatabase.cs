@@ -53,7 +53,7 @@ namespace Peldevio.Bratadex.Admin.Security
             try
             {
                 // The user is recorded as the person who made their own change, authentication
-                // type is set to "Forms", and force is false.
+                // type is set to "Forms", and isPasswordReset is false.
                 this.Context.Pr_SaveUserPassword(userId, userId, userName, "Forms", newPassword, false);
             }
             catch
@@ -87,15 +87,14 @@ namespace Peldevio.Bratadex.Admin.Security
         public List<Role> GetUserRoles(long userID)
         {
             // Include is needed because lazy loading is off; an unknown user has no roles.
-            var obj = this.Context.Users.Include("Roles").Where(a => a.UserID == userID).FirstOrDefault();
-            return obj == null ? new List<Role>() : obj.Roles.ToList();
+            var user = this.Context.Users.Include("Roles").Where(a => a.UserID == userID).FirstOrDefault();
+            return user == null ? new List<Role>() : user.Roles.ToList();
         }
 
         public List<UserSetting> GetUserSettings(long userID)
         {
             // Cancelled settings are left out.
-            var obj = this.Context.UserSettings.Where(item => item.IsCancelled == false && item.UserID == userID).ToList();
-            return obj;
+            return this.Context.UserSettings.Where(item => item.IsCancelled == false && item.UserID == userID).ToList();
         }
 
         public void ClearUserSettings(long userID)
@@ -133,8 +132,8 @@ namespace Peldevio.Bratadex.Admin.Security
         public Role GetRoleByID(long roleID)
         {
             // An unknown roleID leaves the list empty, and null is returned.
-            var obj = this.Context.Roles.Include("RoleSecurables").Where(s => s.RoleID == roleID).ToList();
-            return obj.FirstOrDefault();
+            var roles = this.Context.Roles.Include("RoleSecurables").Where(s => s.RoleID == roleID).ToList();
+            return roles.FirstOrDefault();
         }
 
         public List<Pr_GetActiveUsers_Result> GetActiveUsers(long userID)
@@ -144,11 +143,11 @@ namespace Peldevio.Bratadex.Admin.Security
 
         public User GetUser(long returnUserID, long userID)
         {
-            // A returnUserID of -1 means a new user, so a fresh User with status 1 is returned
-            // without a database call.
-            if (returnUserID == -1)
+            // A returnUserID of NewID (-1) means a new user, so a fresh User with status 1 is
+            // returned without a database call.
+            if (returnUserID == NewID)
             {
-                return new User() { UserID = -1, UserStatusID = 1 };
+                return new User() { UserID = NewID, UserStatusID = 1 };
             }
             else
             {

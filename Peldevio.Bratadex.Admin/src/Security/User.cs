@@ -77,12 +77,12 @@ namespace Peldevio.Bratadex.Admin.Security
         }
 
         /// <summary>
-        /// Has no matching column in the shown model; it is filled in by callers.
+        /// Has no matching column in the database; it is filled in by callers.
         /// </summary>
         public string FingerprintTemplateHEX { get; set; }
 
         /// <summary>
-        /// Has no matching column in the shown model; it carries a plain value from callers and, like the
+        /// Has no matching column in the database; it carries a plain value from callers and, like the
         /// password hashes, salts and challenges, is left out of JSON.
         /// </summary>
         [System.Web.Script.Serialization.ScriptIgnore]

@@ -55,7 +55,7 @@ namespace Peldevio.Bratadex.Admin.Sys
         public string SettingName { get; set; }
         public string SettingValue { get; set; }
         /// <summary>
-        /// Rows with this flag set are filtered out by the entity queries in BratadexAdminSysDatabase.
+        /// Stored only; BratadexAdminSysDatabase has no settings query that filters on it.
         /// </summary>
         public bool IsCancelled { get; set; }
     }

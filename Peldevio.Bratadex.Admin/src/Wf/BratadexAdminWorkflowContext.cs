@@ -64,7 +64,7 @@ namespace Peldevio.Bratadex.Admin.Wf
         public virtual int Pr_WorkflowInstanceTaskReAssign(Nullable<long> workflowInstanceTaskID, string reassignedByUserName, Nullable<long> reassignedTo, string comments, ObjectParameter errorMessage)
         {
             // A null argument is still sent, typed but with no value, so the procedure always gets
-            // all four parameters in a fixed shape.
+            // all four input parameters in a fixed shape.
             var workflowInstanceTaskIDParameter = workflowInstanceTaskID.HasValue ?
                 new ObjectParameter("WorkflowInstanceTaskID", workflowInstanceTaskID) :
                 new ObjectParameter("WorkflowInstanceTaskID", typeof(long));

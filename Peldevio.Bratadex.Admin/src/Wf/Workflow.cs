@@ -12,8 +12,8 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public Workflow()
 	    {
-	        this.WorkflowTaskHandlers = new System.Collections.Generic.HashSet<WorkflowTaskHandler>();
-			this.WorkflowTemplates = new System.Collections.Generic.HashSet<WorkflowTemplate>();
+	        this.WorkflowTaskHandlers = new HashSet<WorkflowTaskHandler>();
+			this.WorkflowTemplates = new HashSet<WorkflowTemplate>();
 		}
 	
 	    public long WorkflowID { get; set; }

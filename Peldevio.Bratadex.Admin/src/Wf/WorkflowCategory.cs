@@ -9,7 +9,7 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowCategory()
 	    {
-	        this.Workflows = new System.Collections.Generic.HashSet<Workflow>();
+	        this.Workflows = new HashSet<Workflow>();
 		}
 	
 	    public short WorkflowCategoryID { get; set; }

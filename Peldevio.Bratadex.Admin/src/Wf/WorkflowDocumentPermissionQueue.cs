@@ -11,7 +11,7 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowDocumentPermissionQueue()
 	    {
-	        this.WorkflowDocumentPermissionQueueStatusHistories = new System.Collections.Generic.HashSet<WorkflowDocumentPermissionQueueStatusHistory>();
+	        this.WorkflowDocumentPermissionQueueStatusHistories = new HashSet<WorkflowDocumentPermissionQueueStatusHistory>();
 		}
 	
 	    public long WorkflowDocumentPermissionQueueID { get; set; }

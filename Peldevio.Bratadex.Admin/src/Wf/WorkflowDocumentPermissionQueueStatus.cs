@@ -9,14 +9,14 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowDocumentPermissionQueueStatus()
 	    {
-	        this.WorkflowDocumentPermissionQueues = new System.Collections.Generic.HashSet<WorkflowDocumentPermissionQueue>();
-			this.WorkflowDocumentPermissionQueueStatusHistories = new System.Collections.Generic.HashSet<WorkflowDocumentPermissionQueueStatusHistory>();
+	        this.WorkflowDocumentPermissionQueues = new HashSet<WorkflowDocumentPermissionQueue>();
+			this.WorkflowDocumentPermissionQueueStatusHistories = new HashSet<WorkflowDocumentPermissionQueueStatusHistory>();
 		}
 	
 	    public short WorkflowDocumentPermissionQueueStatusID { get; set; }
 	    public string Title { get; set; }
 	    /// <summary>
-	    /// The cancelled flag here is stored only; nothing shown filters on it.
+	    /// The cancelled flag here is stored only; nothing in this library filters on it.
 	    /// </summary>
 	    public bool IsCancelled { get; set; }
 	

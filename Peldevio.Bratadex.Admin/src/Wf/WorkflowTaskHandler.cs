@@ -12,8 +12,8 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTaskHandler()
 	    {
-	        this.WorkflowTaskHandlerSettings = new System.Collections.Generic.HashSet<WorkflowTaskHandlerSetting>();
-			this.WorkflowTemplateSteps = new System.Collections.Generic.HashSet<WorkflowTemplateStep>();
+	        this.WorkflowTaskHandlerSettings = new HashSet<WorkflowTaskHandlerSetting>();
+			this.WorkflowTemplateSteps = new HashSet<WorkflowTemplateStep>();
 		}
 	
 	    public long WorkflowTaskHandlerID { get; set; }

@@ -12,11 +12,11 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTemplate()
 	    {
-	        this.WorkflowTemplateDefaults = new System.Collections.Generic.HashSet<WorkflowTemplateDefault>();
-			this.WorkflowTemplateParticipants = new System.Collections.Generic.HashSet<WorkflowTemplateParticipant>();
-			this.WorkflowTemplateStatusHistories = new System.Collections.Generic.HashSet<WorkflowTemplateStatusHistory>();
-			this.WorkflowTemplateSteps = new System.Collections.Generic.HashSet<WorkflowTemplateStep>();
-			this.WorkflowTemplateTriggers = new System.Collections.Generic.HashSet<WorkflowTemplateTrigger>();
+	        this.WorkflowTemplateDefaults = new HashSet<WorkflowTemplateDefault>();
+			this.WorkflowTemplateParticipants = new HashSet<WorkflowTemplateParticipant>();
+			this.WorkflowTemplateStatusHistories = new HashSet<WorkflowTemplateStatusHistory>();
+			this.WorkflowTemplateSteps = new HashSet<WorkflowTemplateStep>();
+			this.WorkflowTemplateTriggers = new HashSet<WorkflowTemplateTrigger>();
 		}
 	
 	    public long WorkflowTemplateID { get; set; }

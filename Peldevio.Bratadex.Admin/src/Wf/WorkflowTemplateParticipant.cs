@@ -12,9 +12,9 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTemplateParticipant()
 	    {
-	        this.WorkflowTemplateParticipantRoles = new System.Collections.Generic.HashSet<WorkflowTemplateParticipantRole>();
-			this.WorkflowTemplateStepAssignees = new System.Collections.Generic.HashSet<WorkflowTemplateStepAssignee>();
-			this.WorkflowTemplateTriggerRecipients = new System.Collections.Generic.HashSet<WorkflowTemplateTriggerRecipient>();
+	        this.WorkflowTemplateParticipantRoles = new HashSet<WorkflowTemplateParticipantRole>();
+			this.WorkflowTemplateStepAssignees = new HashSet<WorkflowTemplateStepAssignee>();
+			this.WorkflowTemplateTriggerRecipients = new HashSet<WorkflowTemplateTriggerRecipient>();
 		}
 	
 	    public long WorkflowTemplateParticipantID { get; set; }

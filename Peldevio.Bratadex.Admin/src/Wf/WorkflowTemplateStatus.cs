@@ -10,14 +10,14 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTemplateStatus()
 	    {
-			this.WorkflowTemplates = new System.Collections.Generic.HashSet<WorkflowTemplate>();
-			this.WorkflowTemplateStatusHistories = new System.Collections.Generic.HashSet<WorkflowTemplateStatusHistory>();
+			this.WorkflowTemplates = new HashSet<WorkflowTemplate>();
+			this.WorkflowTemplateStatusHistories = new HashSet<WorkflowTemplateStatusHistory>();
 		}
 	
 	    public short WorkflowTemplateStatusID { get; set; }
 	    public string Description { get; set; }
 	    /// <summary>
-	    /// The cancelled flag is stored only; nothing shown filters on it.
+	    /// The cancelled flag is stored only; nothing in this library filters on it.
 	    /// </summary>
 	    public bool IsCancelled { get; set; }
 	

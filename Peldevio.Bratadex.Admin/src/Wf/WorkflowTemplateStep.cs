@@ -11,8 +11,8 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTemplateStep()
 	    {
-	        this.WorkflowTemplateStepAssignees = new System.Collections.Generic.HashSet<WorkflowTemplateStepAssignee>();
-			this.WorkflowTemplateTriggers = new System.Collections.Generic.HashSet<WorkflowTemplateTrigger>();
+	        this.WorkflowTemplateStepAssignees = new HashSet<WorkflowTemplateStepAssignee>();
+			this.WorkflowTemplateTriggers = new HashSet<WorkflowTemplateTrigger>();
 		}
 	
 	    public long WorkflowTemplateStepID { get; set; }

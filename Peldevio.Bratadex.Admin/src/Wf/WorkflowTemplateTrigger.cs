@@ -10,7 +10,7 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTemplateTrigger()
 	    {
-	        this.WorkflowTemplateTriggerRecipients = new System.Collections.Generic.HashSet<WorkflowTemplateTriggerRecipient>();
+	        this.WorkflowTemplateTriggerRecipients = new HashSet<WorkflowTemplateTriggerRecipient>();
 		}
 	
 	    public long WorkflowTemplateTriggerID { get; set; }

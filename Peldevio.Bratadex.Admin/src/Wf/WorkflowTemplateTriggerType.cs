@@ -9,13 +9,13 @@ namespace Peldevio.Bratadex.Admin.Wf
 	    /// </summary>
 	    public WorkflowTemplateTriggerType()
 	    {
-	        this.WorkflowTemplateTriggers = new System.Collections.Generic.HashSet<WorkflowTemplateTrigger>();
+	        this.WorkflowTemplateTriggers = new HashSet<WorkflowTemplateTrigger>();
 		}
 	
 	    public short WorkflowTemplateTriggerTypeID { get; set; }
 	    public string Description { get; set; }
 	    /// <summary>
-	    /// The cancelled flag is stored only; nothing shown filters on it.
+	    /// The cancelled flag is stored only; nothing in this library filters on it.
 	    /// </summary>
 	    public bool IsCancelled { get; set; }
 	
