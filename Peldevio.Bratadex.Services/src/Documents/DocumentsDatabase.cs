@@ -69,7 +69,7 @@ namespace Peldevio.Bratadex.Services.Documents
 
                 Upload(document, uploadedByUserName, content, false);
             }
-            else //First time upload or user selected another existing documnet
+            else //First time upload or user selected another existing document
             {
                 // A new record is created only when documentID is -1. Any other ID that finds no
                 // document creates nothing, and the method returns null. The audit entry below is
@@ -269,7 +269,7 @@ namespace Peldevio.Bratadex.Services.Documents
         void Upload(Document doc, string uploadedByUserName, byte[] content, bool isNewDocument)
         {
             string fileName = doc.Description;
-            string ext = System.IO.Path.GetExtension(fileName);
+            string ext = Path.GetExtension(fileName);
             string mimeType = doc.DocumentMimeType.MimeType;
 
             DocumentStoreLocation location = doc.DocumentStoreLocation;
@@ -336,7 +336,7 @@ namespace Peldevio.Bratadex.Services.Documents
             {
                 ID = doc.DocumentID,
                 Name = doc.Description,
-                Extension = System.IO.Path.GetExtension(doc.Description),
+                Extension = Path.GetExtension(doc.Description),
                 MimeType = doc.DocumentMimeType.MimeType,
                 Content = new byte[0],
                 Length = 0
@@ -449,9 +449,9 @@ namespace Peldevio.Bratadex.Services.Documents
             return Context.Pr_DocumentsAwaitingVerificationGet(entityID, itemID).ToList();
         }
 
-        public List<Pr_DocumentsAwaitingVerificationQuestionsResetAndGet_Result> GetDocumentsAwaitingVerificationQuestionsResetAndGet(long entityID, long itemID, bool ResetQuestions)
+        public List<Pr_DocumentsAwaitingVerificationQuestionsResetAndGet_Result> GetDocumentsAwaitingVerificationQuestionsResetAndGet(long entityID, long itemID, bool resetQuestions)
         {
-            return Context.Pr_DocumentsAwaitingVerificationQuestionsResetAndGet(entityID, itemID, ResetQuestions).ToList();
+            return Context.Pr_DocumentsAwaitingVerificationQuestionsResetAndGet(entityID, itemID, resetQuestions).ToList();
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace Peldevio.Bratadex.Services.Integration
             XElement response;
             if (ds.EntitySchemaDoc == null)
             {
-                // list 항목
+                // No entity schema: only the first element of the result is returned.
                 response = result.FirstOrDefault();
             }
             else
@@ -245,8 +245,8 @@ namespace Peldevio.Bratadex.Services.Integration
                 return;
             }
 
-            var x = XElement.Parse(requestHeaders);
-            foreach (var e in x.Elements())
+            var headers = XElement.Parse(requestHeaders);
+            foreach (var e in headers.Elements())
             {
                 dataSource.RequestHeadersCollection.Add(e.Attribute("name").Value, e.Attribute("value").Value);
             }
@@ -455,9 +455,8 @@ namespace Peldevio.Bratadex.Services.Integration
                                    ? doc.Children(ds.EntityName)
                                    : XDocument.Parse(doc.Root.Value).Children(ds.EntityName);
 
-                foreach (var e in elements)
+                foreach (var entity in elements)
                 {
-                    XElement entity = e;
                     var ent = ToEntityXml(ds, p => p.IsAttribute
                                                  ? entity.ToString(p.Name, string.Empty)
                                                  : entity.Child(p.Name).ToString(string.Empty));

@@ -49,7 +49,7 @@ namespace Peldevio.Bratadex.Services.Queries
         /// The key is the new query ID. The value is an empty string on success, or an error
         /// message. -1 is the failure ID in every failure path.
         /// </summary>
-        public KeyValuePair<long, string> Create(short queryTypeID, short querySourceID, int entityID, long itemID, short assignedToUserRoleID, long assignedToUserID, DateTime assignedToUserDate, string description, string responseEmailAddress, string responseContactAddress)
+        public KeyValuePair<long, string> Create(short queryTypeID, short querySourceID, int entityID, long itemID, short assignedToUserRoleID, long assignedToUserID, DateTime assignedToUserDate, string description, string responseEmailAddresses, string responseContactNumbers)
         {
             KeyValuePair<long, string> response;
 
@@ -57,7 +57,7 @@ namespace Peldevio.Bratadex.Services.Queries
             {
                 // SingleOrDefault expects the procedure to return at most one row. An empty result
                 // gives null, which is handled below.
-                long? queryID = Context.Pr_QueryCreate(queryTypeID, querySourceID, entityID, itemID, assignedToUserRoleID, assignedToUserID, assignedToUserDate, description, responseEmailAddress, responseContactAddress, UserName).SingleOrDefault();
+                long? queryID = Context.Pr_QueryCreate(queryTypeID, querySourceID, entityID, itemID, assignedToUserRoleID, assignedToUserID, assignedToUserDate, description, responseEmailAddresses, responseContactNumbers, UserName).SingleOrDefault();
 
                 if (queryID.HasValue)
                 {

@@ -10,7 +10,7 @@ namespace Peldevio.Bratadex.Services.Reports
     /// Reads report groups, definitions and their criteria through a ReportContext created for each
     /// instance; cancelled rows are left out of every query.
     /// </summary>
-    public class ReportDatabase : Peldevio.Bratadex.ComponentModel.Database<ReportContext>
+    public class ReportDatabase : Database<ReportContext>
     {
         public ReportDatabase()
             : base(new ReportContext())

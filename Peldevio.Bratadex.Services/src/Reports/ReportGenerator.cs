@@ -70,7 +70,7 @@ namespace Peldevio.Bratadex.Services.Reports
         /// </summary>
         public static byte[] RenderPdf(ReportDefinition reportDefinition, List<KeyValuePair<string, string>> reportParameters, out string error)
         {
-            return ReportGenerator.Render(reportDefinition, ReportGenerator.FORMAT_PDF, reportParameters, out error);
+            return Render(reportDefinition, FORMAT_PDF, reportParameters, out error);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Peldevio.Bratadex.Services.Reports
         /// </summary>
         public static byte[] RenderXl(ReportDefinition reportDefinition, List<KeyValuePair<string, string>> reportParameters, out string error)
         {
-            return ReportGenerator.Render(reportDefinition, ReportGenerator.FORMAT_EXCEL, reportParameters, out error);
+            return Render(reportDefinition, FORMAT_EXCEL, reportParameters, out error);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Peldevio.Bratadex.Services.Reports
             // Set the URL to the SOAP API for report execution
             rs.Url = reportDefinition.Server.Url + "/" + reportDefinition.Server.ServiceFileName;
 
-            // Set the authentication settings for the rreport server
+            // Set the authentication settings for the report server
             rs.Credentials = new NetworkCredential(reportDefinition.Server.AuthUser, reportDefinition.Server.AuthPassword,
                 reportDefinition.Server.AuthDomain);
             // Set very high so a long report is not cut off by the client timeout.
@@ -163,11 +163,11 @@ namespace Peldevio.Bratadex.Services.Reports
 
                 return bytes;
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 // When the message mentions an inner exception and there is one, the inner message
                 // is the one returned.
-                error = x.Message.IndexOf("Inner Exception") != -1 && x.InnerException != null ? x.InnerException.Message : x.Message;
+                error = ex.Message.IndexOf("Inner Exception") != -1 && ex.InnerException != null ? ex.InnerException.Message : ex.Message;
                 return null;
             }
         }

@@ -12,7 +12,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
         public static XElement NewFolder(string folderPath)
         {
             // Splitting on '/' keeps empty segments, so a leading, trailing or doubled slash
-            // yields an empty BaseName step.
+            // adds a step for an empty segment.
             return NewFolder(folderPath.Split('/'));
         }
 
@@ -66,7 +66,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
             // Assumes every child node is an element and its first child holds the error code; a
             // non-element child makes the cast throw.
             var query = 
-                from result in results.ChildNodes.Cast<System.Xml.XmlElement>()
+                from result in results.ChildNodes.Cast<XmlElement>()
                 let errorCode = result.FirstChild
                 let hasError = errorCode.InnerText != "0x00000000"
                 let row = result["row", "#RowsetSchema"]

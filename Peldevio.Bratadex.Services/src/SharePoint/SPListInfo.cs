@@ -7,10 +7,10 @@ namespace Peldevio.Bratadex.Services.SharePoint
         public SPListInfo(string listUrl)
         {
             this.ListUrl = listUrl.TrimEnd('/');
-            // With no slash, i is -1 and Substring(0, -1) throws.
-            var i = this.ListUrl.LastIndexOf('/');
-            this.ListName = this.ListUrl.Substring(i + 1);
-            this.SiteUrl = this.ListUrl.Substring(0, i);
+            // With no slash, lastSlash is -1 and Substring(0, -1) throws.
+            var lastSlash = this.ListUrl.LastIndexOf('/');
+            this.ListName = this.ListUrl.Substring(lastSlash + 1);
+            this.SiteUrl = this.ListUrl.Substring(0, lastSlash);
             this.ServiceUrl = this.SiteUrl + "/_vti_bin/lists.asmx";
             this.CopyServiceUrl = this.SiteUrl + "/_vti_bin/copy.asmx";
             // Uri throws on a relative or malformed list URL.

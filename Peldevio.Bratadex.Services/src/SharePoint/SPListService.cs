@@ -122,9 +122,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
             var results = UpdateListItems(listUrl, batch);
 
             // Get the result
-            var result = results.Last();
-
-            return result;
+            return results.Last();
         }
 
         public SPResult RenameFolder(string listUrl, string folderPath, string newName)
@@ -150,9 +148,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
             var results = UpdateListItems(listInfo, batch);
 
             // Get the result
-            var result = results.Last();
-
-            return result;
+            return results.Last();
         }
 
         #endregion
@@ -181,7 +177,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
                                 ),
                             new XElement("Eq",
                                 new XElement("FieldRef", new XAttribute("Name", "FileRef")),
-                                // Sharepoint SPList services do not support url encoded strings to query with
+                                // SharePoint SPList services do not support url encoded strings to query with
                                 new XElement("Value", new XAttribute("Type", "Text"), HttpUtility.UrlDecode((listInfo.RelativeListUrl + "/" + folderPath).Trim('/')))
                                 )
                             )
@@ -216,7 +212,7 @@ namespace Peldevio.Bratadex.Services.SharePoint
                                 ),
                             new XElement("Contains",
                                 new XElement("FieldRef", new XAttribute("Name", "FileRef")),
-                                // Sharepoint SPList services do not support url encoded strings to query with
+                                // SharePoint SPList services do not support url encoded strings to query with
                                 new XElement("Value", new XAttribute("Type", "Text"), HttpUtility.UrlDecode((listInfo.RelativeListUrl + "/" + folderPath).Trim('/')))
                                 )
                             )
@@ -227,11 +223,11 @@ namespace Peldevio.Bratadex.Services.SharePoint
             // The query is deferred and runs when enumerated. A row without ows_LinkFilename or
             // ows_EncodedAbsUrl then throws NullReferenceException. The ext value keeps the
             // leading dot, for example ".pdf", and is empty for names without a dot.
-            var files = from x in items.Children("row")
+            var files = from row in items.Children("row")
                         select new XElement("document",
-                            new XAttribute("title", x.Attribute("ows_LinkFilename").Value),
-                            new XAttribute("ext", new System.IO.FileInfo(x.Attribute("ows_LinkFilename").Value).Extension),
-                            new XAttribute("url", x.Attribute("ows_EncodedAbsUrl").Value));
+                            new XAttribute("title", row.Attribute("ows_LinkFilename").Value),
+                            new XAttribute("ext", new System.IO.FileInfo(row.Attribute("ows_LinkFilename").Value).Extension),
+                            new XAttribute("url", row.Attribute("ows_EncodedAbsUrl").Value));
 
             return files;
         }
@@ -292,18 +288,14 @@ namespace Peldevio.Bratadex.Services.SharePoint
                 contentTypeId = contentType.Attributes("ID").ElementAt(0).Value;
             }
 
-            var results = _listService.GetListContentType(listInfo.ListName, contentTypeId).GetXElement();
-
-            return results;
+            return _listService.GetListContentType(listInfo.ListName, contentTypeId).GetXElement();
         }
 
         private XElement GetSiteContentTypes(SPListInfo listInfo)
         {
             _listService.Url = listInfo.ServiceUrl;
 
-            var results = _listService.GetListContentTypes(listInfo.ListName, "").GetXElement();
-
-            return results;
+            return _listService.GetListContentTypes(listInfo.ListName, "").GetXElement();
         }
 
         #endregion

@@ -9,16 +9,14 @@ using System.Xml;
 using Peldevio.Bratadex.ViewModels;
 using Peldevio.Bratadex.Services.Forms;
 using Peldevio.Bratadex.Services.Forms.Entities;
-using Ag = Peldevio.Bratadex;
-using Sy = System;
 
 namespace Peldevio.Bratadex.Services.Workflows
 {
     /// <summary>
-    /// This class wraps the workflow context. The second constructor argument, 120, is passed to
-    /// the base class unchanged.
+    /// This class wraps the workflow context. The second constructor argument, 120, is the command
+    /// timeout in seconds.
     /// </summary>
-    public class WorkflowsDatabase : Peldevio.Bratadex.ComponentModel.Database<WorkflowContext>
+    public class WorkflowsDatabase : Database<WorkflowContext>
     {
         public WorkflowsDatabase()
             : base(new WorkflowContext(), 120)
@@ -246,7 +244,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                 List<WorkflowInstanceTask> tasks = new List<WorkflowInstanceTask>();
                 tasks.Add(new WorkflowInstanceTask()
                 {
-                    CreatedDate = System.DateTime.Now,
+                    CreatedDate = DateTime.Now,
                     AssignedToID = userID,
                     CreatedByID = userID,
                     WorkflowTemplateStepID = 1,
@@ -389,17 +387,17 @@ namespace Peldevio.Bratadex.Services.Workflows
             // joined by commas. For example, participants (3, 17) and (4, 22) become "3_17,4_22,".
             // The trailing comma is trimmed on the next lines. An empty list sends an empty
             // string.
-            string partisApi = workflowParticipants.Aggregate<WorkflowInstanceParticipant, string>("", (current, p) => current + p.WorkflowTemplateParticipantID.ToString() + "_" + p.UserID.ToString() + ",");
-            if (partisApi.Length > 0)
+            string participantList = workflowParticipants.Aggregate<WorkflowInstanceParticipant, string>("", (current, p) => current + p.WorkflowTemplateParticipantID.ToString() + "_" + p.UserID.ToString() + ",");
+            if (participantList.Length > 0)
             {
-                partisApi = partisApi.Substring(0, partisApi.Length - 1);
+                participantList = participantList.Substring(0, participantList.Length - 1);
             }
 
             int returnVal = Context.Database.ExecuteSqlCommand("EXEC Wf.Pr_WorkflowInstanceStart @WorkflowID, @EntityID, @ItemID, @WorkflowParticipants, @UserName, @ErrorMessage OUTPUT",
                  new SqlParameter("WorkflowID", workflowID),
                  new SqlParameter("EntityID", entityID),
                  new SqlParameter("ItemID", itemID),
-                 new SqlParameter("WorkflowParticipants", partisApi),
+                 new SqlParameter("WorkflowParticipants", participantList),
                  new SqlParameter("UserName", userName),
                  err);
             // A result of zero or less from ExecuteSqlCommand is treated as failure, and the
@@ -430,15 +428,15 @@ namespace Peldevio.Bratadex.Services.Workflows
             // This builds the same "templateParticipantID_userID," list as StartWorkflowInstance,
             // so both procedures receive the same format. For example, (3, 17) gives "3_17" once
             // the trailing comma is removed.
-            string partisApi = workflowParticipants.Aggregate<WorkflowInstanceParticipant, string>("", (current, p) => current + p.WorkflowTemplateParticipantID.ToString() + "_" + p.UserID.ToString() + ",");
-            if (partisApi.Length > 0)
+            string participantList = workflowParticipants.Aggregate<WorkflowInstanceParticipant, string>("", (current, p) => current + p.WorkflowTemplateParticipantID.ToString() + "_" + p.UserID.ToString() + ",");
+            if (participantList.Length > 0)
             {
-                partisApi = partisApi.Substring(0, partisApi.Length - 1);
+                participantList = participantList.Substring(0, participantList.Length - 1);
             }
 
             int returnVal = Context.Database.ExecuteSqlCommand("EXEC Wf.Pr_WorkflowInstanceSave @WorkflowInstanceID, @WorkflowParticipants, @UserName, @ErrorMessage OUTPUT",
                  new SqlParameter("WorkflowInstanceID", workflowInstanceID),
-                 new SqlParameter("WorkflowParticipants", partisApi),
+                 new SqlParameter("WorkflowParticipants", participantList),
                  new SqlParameter("UserName", userName),
                  err);
             if (returnVal <= 0)
@@ -561,33 +559,33 @@ namespace Peldevio.Bratadex.Services.Workflows
 
             // Access is granted only when the procedure returns exactly 1. No row gives the
             // default 0, which means false.
-            return (returnValue == 1) ? true : false;
+            return returnValue == 1;
         }
 
         /// <summary>
         /// Gets the workflow console view model.
         /// </summary>
-        /// <param name="workflowid">The workflowid.</param>
+        /// <param name="workflowID">The workflow ID.</param>
         /// <param name="workflowInstanceID">The workflow instance ID.</param>
         /// <param name="itemID">The item ID.</param>
         /// <param name="userID">The user ID.</param>
         /// <param name="roles">The roles.</param>
         /// <returns></returns>
-        public WorkflowConsoleViewModelBase GetWorkflowConsoleViewModel(long workflowid, long workflowInstanceID, long itemID, long userID, System.Collections.Generic.IEnumerable<int> roles)
+        public WorkflowConsoleViewModelBase GetWorkflowConsoleViewModel(long workflowID, long workflowInstanceID, long itemID, long userID, IEnumerable<int> roles)
         {
-            return GetWorkflowConsoleViewModel(workflowid, workflowInstanceID, itemID, userID, roles, null);
+            return GetWorkflowConsoleViewModel(workflowID, workflowInstanceID, itemID, userID, roles, null);
         }
 
         /// <summary>
         /// Gets the workflow console view model.
         /// </summary>
-        /// <param name="workflowid">The workflowid.</param>
+        /// <param name="workflowID">The workflow ID.</param>
         /// <param name="workflowInstanceID">The workflow instance ID.</param>
         /// <param name="itemID">The item ID.</param>
         /// <param name="userID">The user ID.</param>
         /// <param name="roles">The roles.</param>
         /// <returns></returns>
-        public WorkflowConsoleViewModelBase GetWorkflowConsoleViewModel(long workflowid, long workflowInstanceID, long itemID, long userID, System.Collections.Generic.IEnumerable<int> roles, List<KeyValuePair<long, long>> workflowBuddies)
+        public WorkflowConsoleViewModelBase GetWorkflowConsoleViewModel(long workflowID, long workflowInstanceID, long itemID, long userID, IEnumerable<int> roles, List<KeyValuePair<long, long>> workflowBuddies)
         {
             // New database instances are created here instead of using this one, so these reads
             // run through their own contexts.
@@ -600,8 +598,8 @@ namespace Peldevio.Bratadex.Services.Workflows
             List<ChecklistResult> results = new List<ChecklistResult>();
 
             // For an existing instance, the template and workflow are loaded from the instance
-            // itself, and workflowid is not used. For a new request (-1), they come from
-            // workflowid, and the participants are built from the template's participants ordered
+            // itself, and workflowID is not used. For a new request (-1), they come from
+            // workflowID, and the participants are built from the template's participants ordered
             // by OrderBy.
             if (workflowInstanceID != -1)
             {
@@ -612,7 +610,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                 // Get the workflow
                 wf = wfdb.GetWorkflow(wt.WorkflowID, userID);
 
-                // Update the CanReAssignToSelf attirubute
+                // Update the CanReAssignToSelf attribute
                 if (workflowBuddies != null)
                 {
                     // Only tasks with status 1 are checked. A task gets canReAssignToSelf when a
@@ -638,7 +636,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                     p.WorkflowTemplateParticipantFieldName = p.WorkflowTemplateParticipant.FieldName;
                     p.WorkflowTemplateParticipantDisplayName = p.WorkflowTemplateParticipant.DisplayName;
                     p.IsVisible = p.WorkflowTemplateParticipant.IsVisible;
-                    p.WorkflowTemplateParticipantStaticParameters = new System.Collections.Generic.List<KeyValuePair<string, string>>()
+                    p.WorkflowTemplateParticipantStaticParameters = new List<KeyValuePair<string, string>>()
                     {
                         new KeyValuePair<string,string>("RoleIDs", string.Join(",",p.WorkflowTemplateParticipant.WorkflowTemplateParticipantRoles.Select(s => s.RoleID.ToString()).ToArray()))
                     };
@@ -649,8 +647,8 @@ namespace Peldevio.Bratadex.Services.Workflows
             }
             else
             {
-                wf = wfdb.GetWorkflow(workflowid, userID);
-                wt = wfdb.GetActiveWorkflowTemplate(workflowid, userID);
+                wf = wfdb.GetWorkflow(workflowID, userID);
+                wt = wfdb.GetActiveWorkflowTemplate(workflowID, userID);
                 // With -1, this returns the in-memory placeholder, not a database row.
                 wi = wfdb.GetWorkflowInstance(workflowInstanceID, userID);
 
@@ -665,7 +663,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                                                                                             WorkflowTemplateParticipantFieldName = p.FieldName, 
                                                                                             WorkflowTemplateParticipantDisplayName = p.DisplayName, 
                                                                                             IsVisible = p.IsVisible,
-                                                                                            WorkflowTemplateParticipantStaticParameters = new System.Collections.Generic.List<KeyValuePair<string, string>>()
+                                                                                            WorkflowTemplateParticipantStaticParameters = new List<KeyValuePair<string, string>>()
                                                                                             {
                                                                                                 new KeyValuePair<string,string>("RoleIDs", string.Join(",",p.WorkflowTemplateParticipantRoles.Select(s => s.RoleID.ToString()).ToArray()))
                                                                                             }});
@@ -685,7 +683,7 @@ namespace Peldevio.Bratadex.Services.Workflows
             // Finally get the workflow route
             var wroute = wfdb.GetWorkflowInstanceRoute(wt.WorkflowTemplateID, workflowInstanceID, userID);
 
-            itemID = (itemID != -1) ? itemID : new System.Random().Next(2000000, 3000000) * -1;
+            itemID = (itemID != -1) ? itemID : new Random().Next(2000000, 3000000) * -1;
 
             // Now check whether the user is an admin or not
             bool isAdmin = false;
@@ -693,9 +691,9 @@ namespace Peldevio.Bratadex.Services.Workflows
             // AdministratorRoles appears in roles. The loop stops at the first match. If an entry
             // fails to convert to Int16, the result is null and that entry matches no role.
             var adminRoles = wf.AdministratorRoles.Split(',');
-            foreach (string roleId in adminRoles)
+            foreach (string adminRole in adminRoles)
             {
-                short? roleID = roleId.ToInt16();
+                short? roleID = adminRole.ToInt16();
                 IEnumerable<int> rolesMatched = from a in roles where a == roleID select a;
                 if (rolesMatched.Count() > 0)
                 {
@@ -766,7 +764,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                                 where t.UserID == assignedToUserID && t.WorkflowID == workflowID && t.BuddyUserID == buddyUserID
                                 select t).FirstOrDefault();
 
-            return (wb != null) ? true : false;
+            return wb != null;
         }
 
         private static string CleanError(string err)

@@ -83,7 +83,7 @@ namespace Peldevio.Bratadex.Services.Performance.Entities
                 new ObjectParameter("DateTo", typeof(System.DateTime));
     
             // Columns are mapped by name onto Pr_PerformanceStatisticsGet_Result, so a renamed
-            // procedure column leaves that property null.
+            // procedure column makes reading the results throw.
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Pr_PerformanceStatisticsGet_Result>("Pr_PerformanceStatisticsGet", userIDParameter, roleIDParameter, groupByParameter, dateFromParameter, dateToParameter);
         }
     }

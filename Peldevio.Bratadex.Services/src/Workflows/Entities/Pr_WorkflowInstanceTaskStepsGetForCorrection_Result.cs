@@ -1,7 +1,7 @@
 namespace Peldevio.Bratadex.Services.Workflows.Entities
 {
     /// <summary>
-    /// Procedure result mapped by column name. A renamed property stays unfilled or fails to load.
+    /// Procedure result mapped by column name. A renamed property makes loading fail.
     /// </summary>
     public class Pr_WorkflowInstanceTaskStepsGetForCorrection_Result
     {
