@@ -15,8 +15,8 @@ namespace Peldevio.SelbeRel.Data.Models
         }
     
         /// <summary>
-        /// Key of the accreditation; the other long IDs here refer to the application, the member
-        /// and (for ProvinceID) the province.
+        /// Key of the accreditation; the other IDs here refer to the application, the status, the
+        /// member and the province.
         /// </summary>
         public long AccreditationID { get; set; }
         public long ApplicationDetailID { get; set; }

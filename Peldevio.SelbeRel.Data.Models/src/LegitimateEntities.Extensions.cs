@@ -138,13 +138,13 @@ namespace Peldevio.SelbeRel.Data.Models
         }
 
         /// <summary>
-        /// The namespace and function name in DbFunction must match the model's store function.
+        /// The namespace and function name in DbFunction must match the model's function import.
         /// Inside a LINQ to Entities query, the call is translated to SQL instead of running this
         /// body.
         /// </summary>
         [DbFunction("LegitimateEntities", "Fn_GetSourceApplicationRecordsFromSourceSystem")]
         public virtual IQueryable<Fn_GetSourceApplicationRecordsFromSourceSystem_Result>
-        Fn_GetSourceApplicationRecordsFromSourceSystem(string olPermitNumber, short? sourceApplicationID, short? modeID, bool? inlcudeActiveOnly, bool? includeLastExpiredIfNoActiveFound)
+        Fn_GetSourceApplicationRecordsFromSourceSystem(string olPermitNumber, short? sourceApplicationID, short? modeID, bool? includeActiveOnly, bool? includeLastExpiredIfNoActiveFound)
         {
             var olPermitNumberParameter = olPermitNumber != null ?
                 new ObjectParameter("OlPermitNumber", olPermitNumber) :
@@ -158,8 +158,8 @@ namespace Peldevio.SelbeRel.Data.Models
                 new ObjectParameter("ModeID", modeID) :
                 new ObjectParameter("ModeID", typeof(short));
 
-            var inlcudeActiveOnlyParameter = inlcudeActiveOnly.HasValue ?
-                new ObjectParameter("InlcudeActiveOnly", inlcudeActiveOnly) :
+            var includeActiveOnlyParameter = includeActiveOnly.HasValue ?
+                new ObjectParameter("InlcudeActiveOnly", includeActiveOnly) :
                 new ObjectParameter("InlcudeActiveOnly", typeof(bool));
 
             var includeLastExpiredIfNoActiveFoundParameter = includeLastExpiredIfNoActiveFound.HasValue ?
@@ -169,7 +169,7 @@ namespace Peldevio.SelbeRel.Data.Models
             // This builds a composable Entity SQL query against a table function. Each @name in
             // the text must equal an ObjectParameter name, including InlcudeActiveOnly exactly as
             // written. No rows are read until the query is enumerated.
-            return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Fn_GetSourceApplicationRecordsFromSourceSystem_Result>("[LegitimateEntities].[Fn_GetSourceApplicationRecordsFromSourceSystem](@OlPermitNumber, @SourceApplicationID, @ModeID, @InlcudeActiveOnly, @IncludeLastExpiredIfNoActiveFound)", olPermitNumberParameter, sourceApplicationIDParameter, modeIDParameter, inlcudeActiveOnlyParameter, includeLastExpiredIfNoActiveFoundParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Fn_GetSourceApplicationRecordsFromSourceSystem_Result>("[LegitimateEntities].[Fn_GetSourceApplicationRecordsFromSourceSystem](@OlPermitNumber, @SourceApplicationID, @ModeID, @InlcudeActiveOnly, @IncludeLastExpiredIfNoActiveFound)", olPermitNumberParameter, sourceApplicationIDParameter, modeIDParameter, includeActiveOnlyParameter, includeLastExpiredIfNoActiveFoundParameter);
         }
         /// <summary>
         /// This procedure takes no parameters and yields one string per row.
@@ -321,13 +321,13 @@ namespace Peldevio.SelbeRel.Data.Models
         }
 
         /// <summary>
-        /// The parameter name licenceIssueDetailIDD is used exactly as the model declares it, so
-        /// the spelling must match on both sides.
+        /// The quoted parameter name licenceIssueDetailIDD is used exactly as the model declares it,
+        /// so its spelling must stay.
         /// </summary>
-        public virtual int Pr_PurificationLicenceRouteAdd(long? licenceIssueDetailIDD, string nationalRouteNumber, string boardRouteNumber, long? userID)
+        public virtual int Pr_PurificationLicenceRouteAdd(long? licenceIssueDetailID, string nationalRouteNumber, string boardRouteNumber, long? userID)
         {
-            var licenceIssueDetailIDParameter = licenceIssueDetailIDD.HasValue ?
-                new ObjectParameter("licenceIssueDetailIDD", licenceIssueDetailIDD) :
+            var licenceIssueDetailIDParameter = licenceIssueDetailID.HasValue ?
+                new ObjectParameter("licenceIssueDetailIDD", licenceIssueDetailID) :
                 new ObjectParameter("licenceIssueDetailIDD", typeof(long));
 
             var nationalRouteNumberParameter = nationalRouteNumber != null ?

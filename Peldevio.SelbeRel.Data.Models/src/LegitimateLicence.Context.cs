@@ -45,8 +45,8 @@ namespace Peldevio.SelbeRel.Data.Models
                 new ObjectParameter("DateOfExpiryEndDate", dateOfExpiryEndDate) :
                 new ObjectParameter("DateOfExpiryEndDate", typeof(System.DateTime));
     
-            // UserID is passed to every procedure here, so the database side receives the caller
-            // alongside the filters.
+            // UserID is passed as well, so the database side receives the caller alongside the
+            // filters.
             var userIDParameter = userID.HasValue ?
                 new ObjectParameter("UserID", userID) :
                 new ObjectParameter("UserID", typeof(long));
@@ -152,7 +152,7 @@ namespace Peldevio.SelbeRel.Data.Models
                 new ObjectParameter("UserID", userID) :
                 new ObjectParameter("UserID", typeof(long));
     
-            // Runs immediately, unlike the search methods whose results wait on enumeration.
+            // Returns only the row count, unlike the search methods, whose rows are read on enumeration.
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Pr_ApplicationAdjudicationDecisionCommit", applicationDetailIDParameter, adjudicationDetailIDParameter, adjudicationDecisionIDParameter, licenceDurationIDParameter, licenceExpiryDateParameter, commentsParameter, userIDParameter);
         }
     

@@ -256,8 +256,8 @@ namespace Peldevio.SelbeRel.Data.Models
         /// </summary>
         public virtual ObjectResult<ReceiptDetail> Pr_ReceiptsGetUnassigned(MergeOption mergeOption)
         {
-            // The merge option must come before the parameters in ExecuteFunction, because the
-            // parameter list is a params array that would otherwise absorb it.
+            // The merge option must come before any parameters in ExecuteFunction, because the
+            // parameter list is the trailing params array of that overload.
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<ReceiptDetail>("Pr_ReceiptsGetUnassigned", mergeOption);
         }
     
@@ -340,21 +340,21 @@ namespace Peldevio.SelbeRel.Data.Models
         /// Application and licence are identified by number text rather than by key, so the values
         /// must match the stored numbers exactly as the procedure compares them.
         /// </summary>
-        public virtual int Pr_Purification_UpdateAppsWithMissingOrginatingLicence(string applicationNumber, string orginatingLicenceNumber, Nullable<long> userID)
+        public virtual int Pr_Purification_UpdateAppsWithMissingOrginatingLicence(string applicationNumber, string originatingLicenceNumber, Nullable<long> userID)
         {
             var applicationNumberParameter = applicationNumber != null ?
                 new ObjectParameter("ApplicationNumber", applicationNumber) :
                 new ObjectParameter("ApplicationNumber", typeof(string));
     
-            var orginatingLicenceNumberParameter = orginatingLicenceNumber != null ?
-                new ObjectParameter("OrginatingLicenceNumber", orginatingLicenceNumber) :
+            var originatingLicenceNumberParameter = originatingLicenceNumber != null ?
+                new ObjectParameter("OrginatingLicenceNumber", originatingLicenceNumber) :
                 new ObjectParameter("OrginatingLicenceNumber", typeof(string));
     
             var userIDParameter = userID.HasValue ?
                 new ObjectParameter("UserID", userID) :
                 new ObjectParameter("UserID", typeof(long));
     
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Pr_Purification_UpdateAppsWithMissingOrginatingLicence", applicationNumberParameter, orginatingLicenceNumberParameter, userIDParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Pr_Purification_UpdateAppsWithMissingOrginatingLicence", applicationNumberParameter, originatingLicenceNumberParameter, userIDParameter);
         }
     
         /// <summary>
@@ -391,8 +391,8 @@ namespace Peldevio.SelbeRel.Data.Models
         }
     
         /// <summary>
-        /// Takes no parameters. The result reflects the database at the time of enumeration, not at
-        /// the time of the call, because rows are read lazily.
+        /// Takes no parameters. The procedure runs when this is called; its rows are then read from
+        /// the open reader as the result is enumerated.
         /// </summary>
         public virtual ObjectResult<Pr_Purification_LicencesLinkedToActiveOLASGet_Result> Pr_Purification_LicencesLinkedToActiveOLASGet()
         {

@@ -1,4 +1,3 @@
-using Peldevio.SelbeRel.Data.Models;
 using System.Collections.Generic;
 
 namespace Peldevio.SelbeRel.Data.Models

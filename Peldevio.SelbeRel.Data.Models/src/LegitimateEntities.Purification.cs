@@ -130,26 +130,26 @@ namespace Peldevio.SelbeRel.Data.Models
         }
 
         /// <summary>
-        /// The misspelt parameter name has to stay as it is. It must match the name declared in the
-        /// model's function import.
+        /// The misspelt quoted parameter name has to stay as it is. It must match the name declared
+        /// in the model's function import.
         /// </summary>
-        public virtual ObjectResult<Nullable<long>> Pr_PurificationLicenceServiceTypeRemove(Nullable<long> licenceID, Nullable<long> licenceServcieDetailID, Nullable<long> userID)
+        public virtual ObjectResult<Nullable<long>> Pr_PurificationLicenceServiceTypeRemove(Nullable<long> licenceID, Nullable<long> licenceServiceDetailID, Nullable<long> userID)
         {
             var licenceIDParameter = licenceID.HasValue ?
                 new ObjectParameter("LicenceID", licenceID) :
                 new ObjectParameter("LicenceID", typeof(long));
     
-            // The quoted name keeps the same spelling as the argument, because the model parameter
-            // is looked up by this exact text.
-            var licenceServcieDetailIDParameter = licenceServcieDetailID.HasValue ?
-                new ObjectParameter("LicenceServcieDetailID", licenceServcieDetailID) :
+            // The quoted name keeps the model's misspelling, because the model parameter is looked
+            // up by this exact text.
+            var licenceServiceDetailIDParameter = licenceServiceDetailID.HasValue ?
+                new ObjectParameter("LicenceServcieDetailID", licenceServiceDetailID) :
                 new ObjectParameter("LicenceServcieDetailID", typeof(long));
     
             var userIDParameter = userID.HasValue ?
                 new ObjectParameter("UserID", userID) :
                 new ObjectParameter("UserID", typeof(long));
     
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Nullable<long>>("Pr_PurificationLicenceServiceTypeRemove", licenceIDParameter, licenceServcieDetailIDParameter, userIDParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Nullable<long>>("Pr_PurificationLicenceServiceTypeRemove", licenceIDParameter, licenceServiceDetailIDParameter, userIDParameter);
         }
 
         /// <summary>
@@ -436,12 +436,12 @@ namespace Peldevio.SelbeRel.Data.Models
 
         /// <summary>
         /// Completes a verification step tied to a workflow task. The doubled "DetailDetail" in the
-        /// name must stay because it matches the model parameter.
+        /// quoted name must stay because it matches the model parameter.
         /// </summary>
-        public virtual int Pr_LicenceIssueDetailVerificationComplete(Nullable<long> licenceIssueDetailDetailID, Nullable<long> workflowInstanceTaskID, string comments, Nullable<long> userID)
+        public virtual int Pr_LicenceIssueDetailVerificationComplete(Nullable<long> licenceIssueDetailID, Nullable<long> workflowInstanceTaskID, string comments, Nullable<long> userID)
         {
-            var licenceIssueDetailDetailIDParameter = licenceIssueDetailDetailID.HasValue ?
-                new ObjectParameter("LicenceIssueDetailDetailID", licenceIssueDetailDetailID) :
+            var licenceIssueDetailIDParameter = licenceIssueDetailID.HasValue ?
+                new ObjectParameter("LicenceIssueDetailDetailID", licenceIssueDetailID) :
                 new ObjectParameter("LicenceIssueDetailDetailID", typeof(long));
     
             var workflowInstanceTaskIDParameter = workflowInstanceTaskID.HasValue ?
@@ -456,7 +456,7 @@ namespace Peldevio.SelbeRel.Data.Models
                 new ObjectParameter("UserID", userID) :
                 new ObjectParameter("UserID", typeof(long));
     
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Pr_LicenceIssueDetailVerificationComplete", licenceIssueDetailDetailIDParameter, workflowInstanceTaskIDParameter, commentsParameter, userIDParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Pr_LicenceIssueDetailVerificationComplete", licenceIssueDetailIDParameter, workflowInstanceTaskIDParameter, commentsParameter, userIDParameter);
         }
 
         /// <summary>

@@ -62,8 +62,8 @@ namespace Peldevio.SelbeRel.Data.Models
 	public class Pr_LicencesOverdueUpliftmentsGet_Result
 	{
 		/// <summary>
-		/// Same column set as the upcoming-expiry row, but VehicleID stays nullable here; do not
-		/// merge the two classes without reconciling that.
+		/// Much the same columns as the upcoming-expiry row, but VehicleID stays nullable here; do
+		/// not merge the two classes without reconciling that and the differing date columns.
 		/// </summary>
 		public long LicenceID { get; set; }
 		public Nullable<long> ApplicationRequestDetailID { get; set; }
