@@ -17,10 +17,10 @@ namespace Peldevio.SelbeRel.Desktop
         {
             string link = args.Length > 0 ? args[0] : "";
             string parameter = link.Substring(link.IndexOf(':') + 1);
-            string[] textArray = parameter.Split(Convert.ToChar("_"));
-            string type = textArray[0].ToLower();
+            string[] parts = parameter.Split('_');
+            string type = parts[0].ToLower();
 
-            if (textArray.Length != 3 || (type != "print" && type != "scan"))
+            if (parts.Length != 3 || (type != "print" && type != "scan"))
             {
                 MessageBox.Show("Invalid link: " + link);
                 return;
@@ -28,7 +28,7 @@ namespace Peldevio.SelbeRel.Desktop
 
             RegisterMyProtocol(Application.ExecutablePath);
 
-            var apiHelper = new SelbeRelApiHelper(ConfigurationManager.AppSettings["ApiKey"], textArray[1], ConfigurationManager.AppSettings["Environment"]);
+            var apiHelper = new SelbeRelApiHelper(ConfigurationManager.AppSettings["ApiKey"], parts[1], ConfigurationManager.AppSettings["Environment"]);
 
             string latestVersion = apiHelper.GetLatestVersion() as string;
             if (latestVersion == null)
@@ -45,11 +45,11 @@ namespace Peldevio.SelbeRel.Desktop
 
             if (type == "print")
             {
-                PrintPrintout(apiHelper, textArray[2]);
+                PrintPrintout(apiHelper, parts[2]);
             }
             else
             {
-                ScanDocument(apiHelper, textArray[2]);
+                ScanDocument(apiHelper, parts[2]);
             }
         }
     }

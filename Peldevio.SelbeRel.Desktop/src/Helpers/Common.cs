@@ -157,8 +157,8 @@ namespace Peldevio.SelbeRel.Helpers
 
                     // Serialized with default Newtonsoft settings, so property names are sent as
                     // declared.
-                    var str = JsonConvert.SerializeObject(jsonObject);
-                    StringContent stringContent = new StringContent(str, Encoding.UTF8, "application/json");
+                    var json = JsonConvert.SerializeObject(jsonObject);
+                    StringContent stringContent = new StringContent(json, Encoding.UTF8, "application/json");
 
                     using (HttpResponseMessage response = httpClient.PostAsync(apiUrl, stringContent).Result)
                     {

@@ -79,19 +79,19 @@ namespace Peldevio.SelbeRel.Helpers
         {
             dynamic result = new ExpandoObject();
 
-            dynamic UploadDocumentRequest = new ExpandoObject();
+            dynamic uploadDocumentRequest = new ExpandoObject();
             // A missing documentID is sent as -1, so the request always carries a numeric value.
-            UploadDocumentRequest.documentID = documentID.HasValue ? documentID.Value : -1;
-            UploadDocumentRequest.entityID = entityID;
-            UploadDocumentRequest.itemID = itemID;
-            UploadDocumentRequest.documentTypeID = documentTypeID;
-            UploadDocumentRequest.documentStoreLocationID = documentStoreLocationID;
-            UploadDocumentRequest.fileName = fileName;
-            UploadDocumentRequest.relatedFieldKey = relatedFieldKey;
+            uploadDocumentRequest.documentID = documentID.HasValue ? documentID.Value : -1;
+            uploadDocumentRequest.entityID = entityID;
+            uploadDocumentRequest.itemID = itemID;
+            uploadDocumentRequest.documentTypeID = documentTypeID;
+            uploadDocumentRequest.documentStoreLocationID = documentStoreLocationID;
+            uploadDocumentRequest.fileName = fileName;
+            uploadDocumentRequest.relatedFieldKey = relatedFieldKey;
             // The file content travels as a hex string inside the JSON body.
-            UploadDocumentRequest.fileHexString = fileHexString;
+            uploadDocumentRequest.fileHexString = fileHexString;
 
-            var apiResult = ApiRequestPOST(ApiUrl + "Scanning/UploadScannedDocument", UploadDocumentRequest);
+            var apiResult = ApiRequestPOST(ApiUrl + "Scanning/UploadScannedDocument", uploadDocumentRequest);
 
             if (apiResult.Success)
             {
