@@ -24,13 +24,13 @@ namespace Peldevio.SelbeRel.DesktopUpdater
             {
                 string parameter = "";
                 System.Threading.Thread.Sleep(1000);
-                if ((args.Length == 0))
+                if (args.Length == 0)
                 {
                     version = Microsoft.VisualBasic.Interaction.InputBox("Enter version number to download", "Version Download", "1.0.0.0");
                 }
                 else
                 {
-                    // Argument format TYPE_USERNAME_PASSWORD_VERSION
+                    // Argument format TYPE_USER_TOKEN_VERSION
                     args[0] = args[0].ToLower();  // store the user inputed argument
                     parameter = args[0];
                 }
@@ -38,22 +38,21 @@ namespace Peldevio.SelbeRel.DesktopUpdater
                 using (EventLog eventLog = new EventLog("Application"))
                 {
                     eventLog.Source = "Application";
-                    eventLog.WriteEntry("Legitimate Desktop Install: Update started with the following parameters: " + MaskPassword(parameter), EventLogEntryType.Information, 101, 1);
+                    eventLog.WriteEntry("Legitimate Desktop Install: Update started with the following parameters: " + MaskToken(parameter), EventLogEntryType.Information, 101, 1);
                 }
 
-                string text = parameter;
-                string[] textArray = text.Split(Convert.ToChar("_"));
+                string[] parts = parameter.Split('_');
 
                 if (String.IsNullOrEmpty(version))
                 {
-                    if (textArray.Length != 4 & textArray.Length != 1)
+                    if (parts.Length != 4 && parts.Length != 1)
                     {
                         MessageBox.Show("Invalid argument format.");
                         return;
                     }
                     else
                     {
-                        version = textArray.Length == 4 ? textArray[3] : textArray[0];
+                        version = parts.Length == 4 ? parts[3] : parts[0];
                     }
                 }
 
@@ -82,9 +81,9 @@ namespace Peldevio.SelbeRel.DesktopUpdater
                     webClient.DownloadFile(common.CdnUrl + version + ".zip", Application.StartupPath + @"\" + version + ".zip");
                 }
 
-                using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(Application.StartupPath + @"\" + version + ".zip"))
+                using (ZipFile zip = ZipFile.Read(Application.StartupPath + @"\" + version + ".zip"))
                 {
-                    zip.ExtractAll(System.Windows.Forms.Application.StartupPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    zip.ExtractAll(Application.StartupPath, ExtractExistingFileAction.OverwriteSilently);
                 }
 
                 // Clean up zip
@@ -93,18 +92,16 @@ namespace Peldevio.SelbeRel.DesktopUpdater
                     File.Delete(Application.StartupPath + @"\" + version + ".zip");
                 }
 
-                if (textArray.Length == 4)
+                if (parts.Length == 4)
                 {
                     string path = "Peldevio.SelbeRel.Desktop.exe";
                     string exeLoc = Path.Combine(Application.StartupPath, path);
-                    args[0] = args[0].ToLower();  // store the user inputed argument
-                    string[] newArgs = args[0].Split(Convert.ToChar("_"));
-                    string param = newArgs[0] + "_" + newArgs[1] + "_" + newArgs[2];
-                    System.Diagnostics.Process.Start(exeLoc, param);
+                    string param = parts[0] + "_" + parts[1] + "_" + parts[2];
+                    Process.Start(exeLoc, param);
                     using (EventLog eventLog = new EventLog("Application"))
                     {
                         eventLog.Source = "Application";
-                        eventLog.WriteEntry("Legitimate Desktop: Called with the following parameters: " + MaskPassword(param), EventLogEntryType.Information, 101, 1);
+                        eventLog.WriteEntry("Legitimate Desktop: Called with the following parameters: " + MaskToken(param), EventLogEntryType.Information, 101, 1);
                     }
                 }
             }
@@ -123,14 +120,14 @@ namespace Peldevio.SelbeRel.DesktopUpdater
             }
         }
 
-        private static string MaskPassword(string parameter)
+        private static string MaskToken(string parameter)
         {
             if (string.IsNullOrEmpty(parameter))
             {
                 return parameter;
             }
 
-            string[] parts = parameter.Split(Convert.ToChar("_"));
+            string[] parts = parameter.Split('_');
             if (parts.Length >= 3)
             {
                 parts[2] = "****";
