@@ -71,10 +71,10 @@ namespace Peldevio.Bratadex.Services.Documents
             }
             else //First time upload or user selected another existing document
             {
-                // A new record is created only when documentID is -1. Any other ID that finds no
+                // A new record is created only when documentID is NewID (-1). Any other ID that finds no
                 // document creates nothing, and the method returns null. The audit entry below is
                 // still written.
-                if (documentID == -1)
+                if (documentID == NewID)
                 {
                     DocumentType docType = GetDocumentType(documentTypeID);
 

@@ -234,11 +234,11 @@ namespace Peldevio.Bratadex.Services.Workflows
         /// <returns></returns>
         public WorkflowInstance GetWorkflowInstance(long workflowInstanceID, long userID)
         {
-            // An ID of -1 stands for a request that has not been saved yet. A placeholder instance
+            // An ID of NewID (-1) stands for a request that has not been saved yet. A placeholder instance
             // is built in memory with one open task assigned to the caller, and nothing is read
             // from or written to the database. Lookup objects are filled with empty text so views
             // that read KnownAs or Description do not hit nulls.
-            if (workflowInstanceID == -1)
+            if (workflowInstanceID == NewID)
             {
                 WorkflowTemplateStep mainstep = new WorkflowTemplateStep() { Step = 1, WorkflowTemplateStepTypeID = 2 };
                 List<WorkflowInstanceTask> tasks = new List<WorkflowInstanceTask>();
@@ -598,10 +598,10 @@ namespace Peldevio.Bratadex.Services.Workflows
             List<ChecklistResult> results = new List<ChecklistResult>();
 
             // For an existing instance, the template and workflow are loaded from the instance
-            // itself, and workflowID is not used. For a new request (-1), they come from
+            // itself, and workflowID is not used. For a new request (NewID), they come from
             // workflowID, and the participants are built from the template's participants ordered
             // by OrderBy.
-            if (workflowInstanceID != -1)
+            if (workflowInstanceID != NewID)
             {
                 wi = wfdb.GetWorkflowInstance(workflowInstanceID, userID);
 
@@ -657,7 +657,7 @@ namespace Peldevio.Bratadex.Services.Workflows
                 wi.WorkflowInstanceParticipants = new List<WorkflowInstanceParticipant>();
                 foreach (var p in wt.WorkflowTemplateParticipants.OrderBy(a => a.OrderBy))
                 {
-                    wi.WorkflowInstanceParticipants.Add(new WorkflowInstanceParticipant() { WorkflowInstanceID = -1, 
+                    wi.WorkflowInstanceParticipants.Add(new WorkflowInstanceParticipant() { WorkflowInstanceID = NewID, 
                                                                                             UserID = p.DefaultUserID,
                                                                                             WorkflowTemplateParticipantID = p.WorkflowTemplateParticipantID,
                                                                                             WorkflowTemplateParticipantFieldName = p.FieldName, 
